@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Brisalin.LANLEVO.PRD.Basics.BaseResources;
+using Brisalin.LANLEVO.PRD.Client.CommonModule;
+using Brisalin.LANLEVO.PRD.WCF.DataModels;
+using Brisalin.LANLEVO.PRD.WCF.Proxys;
+
+namespace Brisalin.LANLEVO.PRD.Client.PCModule
+{
+    public partial class F_PC_0101_1_2 : Basics.BaseControls.FormBase
+    {
+        DataTable _dtBindSource = null;
+        int _GMouldStatus = 0;
+
+        public F_PC_0101_1_2(DataTable dtBindSource, string titleStr, int GMouldStatus)
+        {
+            InitializeComponent();
+
+            this._dtBindSource = dtBindSource;
+            this.Text = titleStr;
+            this._GMouldStatus = GMouldStatus;
+            this.btnSave.Text = ButtonText.BTN_SAVE;
+            btnCancel.Text = ButtonText.BTN_CLOSE;
+
+            if (GMouldStatus != 6)
+            {
+                txtGroutingLineCode.Text = dtBindSource.Rows[0]["GroutingLineCode"].ToString();
+            }
+
+            if (GMouldStatus == 0 || (GMouldStatus == 1))
+            {
+                btnDelete.Visible = true;
+                dgvGroutingLineDetail.AllowUserToDeleteRows = true;
+            }
+        }
+
+        public Int32 GroutingLineID { get; set; }
+
+        public String GroutingLineCode
+        {
+            get { return this.txtGroutingLineCode.Text; }
+            set { this.txtGroutingLineCode.Text = value; }
+        }
+
+        public DateTime LineOPTimeStamp { get; set; }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                DataTable dtName = dgvGroutingLineDetail.DataSource as DataTable;
+                dtName.AcceptChanges();
+                if (dtName.Rows.Count == 0)
+                {
+                    System.Windows.Forms.MessageBox.Show("没有选择任何数据", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                dtName.TableName = "GMouldRecord";
+
+                if (pnlMouldStatus.Visible)
+                {
+                    if (!dtName.Columns.Contains("MouldStatus"))
+                    {
+                        dtName.Columns.Add("MouldStatus", typeof(int));
+                        dtName.Columns.Add("ScrapReason", typeof(int));
+                        dtName.Columns.Add("ScrapResponsibility");
+                    }
+                    
+                    int mouldStatus = rabMouldStatus1.Checked ? 1 : (rabMouldStatus3.Checked ? 3 : 4);
+
+                    foreach (DataRow dr in dtName.Rows)
+                    {
+                        if (dr["MouldID"] + "" == "") continue;
+                        dr["MouldStatus"] = mouldStatus;
+                        if (mouldStatus == 4)
+                        {
+                            dr["ScrapReason"] = ftcScrapReason.SelectedValue;
+                            dr["ScrapResponsibility"] = this.txtScrapResponsibility.Text;
+                        }
+                    }                   
+                }              
+
+                int result = 0;
+                if (_GMouldStatus == 0)
+                {
+                    result = (int)this.DoAsync(delegate()
+                    {
+                        return PCModuleProxy.Service.StopGroutingLineDetail(dtName);
+                    });
+                }
+                else if (_GMouldStatus == 1)
+                {
+                    result = (int)this.DoAsync(delegate()
+                    {
+                        return PCModuleProxy.Service.StartGroutingLineDetail(dtName);
+                    });
+                }
+                else if (_GMouldStatus == 2)
+                {
+                    result = (int)this.DoAsync(delegate()
+                    {
+                        return PCModuleProxy.Service.RepairStartGroutingLineDetail(dtName);
+                    });
+                }
+                else if (_GMouldStatus == 3)
+                {
+                    result = (int)this.DoAsync(delegate()
+                    {
+                        return PCModuleProxy.Service.RepairEndGroutingLineDetail(dtName);
+                    });
+                }
+                else if (_GMouldStatus == 4)
+                {
+                    result = (int)this.DoAsync(delegate()
+                    {
+                        return PCModuleProxy.Service.ChangeGMouldStartGroutingLineDetail(dtName);
+                    });
+                }
+                else if (_GMouldStatus == 5)
+                {
+                    result = (int)this.DoAsync(delegate()
+                    {
+                        return PCModuleProxy.Service.UpdateLineStartGroutingLineDetail(dtName);
+                    });
+                }
+                else if (_GMouldStatus == 6)
+                {
+                    result = (int)this.DoAsync(delegate()
+                    {
+                        return PCModuleProxy.Service.UpdateAllLineStartGroutingLineDetail(dtName, GroutingLineID, LineOPTimeStamp);
+                    });
+                } 
+                else if (_GMouldStatus == 7)
+                {
+                    result = (int)this.DoAsync(delegate()
+                    {
+                        return PCModuleProxy.Service.UnloadGroutingLineDetail(dtName);
+                    });
+                } 
+
+
+
+                if (result > 0)
+                {
+                    System.Windows.Forms.MessageBox.Show(this.Text + "成功", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    this.DialogResult = DialogResult.OK;
+                }
+                else if (result == -500)
+                {
+                    System.Windows.Forms.MessageBox.Show("数据已经被修改，请重新编辑", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    this.DialogResult = DialogResult.No;
+                }
+                else
+                {
+                    System.Windows.Forms.MessageBox.Show(this.Text + "失败", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    this.DialogResult = DialogResult.No;
+                }
+            }
+            catch (System.Exception ex)
+            {
+                ExceptionManager.HandleEventException(ToString(), MethodBase.GetCurrentMethod().Name, Text, ex);
+            }
+        }
+
+        private void F_PC_0101_1_2_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                dgvGroutingLineDetail.AutoGenerateColumns = false;
+
+                DateTime dtNow = CommonModuleProxy.Service.GetAccountDate();
+
+                txtDateStart.Value = dtNow;
+                dgvGroutingLineDetail.DataSource = this._dtBindSource;
+                dgvGroutingLineDetail.IsSetInputColumnsColor = true;
+
+                if (_GMouldStatus == 4 || _GMouldStatus == 5 || _GMouldStatus == 6 || _GMouldStatus == 7)
+                {
+                    DataRow[] drMouldID = _dtBindSource.Select("MouldID is not null");
+                    if (drMouldID != null && drMouldID.Length > 0)
+                    {
+                        pnlMouldStatus.Visible = true;
+
+                        ClientRequestEntity cre = new ClientRequestEntity();
+                        cre.NameSpace = "FPC1004";
+                        cre.Name = "GetFPC1004LoadData";
+                        cre.Properties["MouldOperationType"] = 9;
+                        ServiceResultEntity sre = PCModuleProxyNew.Service.HandleRequest(cre);
+                        ftcScrapReason.ValueMember = "dictionaryid";
+                        ftcScrapReason.DisplayMember = "dictionaryvalue";
+                        ftcScrapReason.DataSource = sre.Data.Tables[0];
+                    }
+                }
+            }
+            catch (System.Exception ex)
+            {
+                ExceptionManager.HandleEventException(ToString(), MethodBase.GetCurrentMethod().Name, Text, ex);
+            }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void btnAdaptive_Click(object sender, EventArgs e)
+        {
+            dgvGroutingLineDetail.AutoResizeColumns();
+        }
+
+        private void rabMouldStatus4_CheckedChanged(object sender, EventArgs e)
+        {
+            this.pnlScrap.Visible = this.rabMouldStatus4.Checked;
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (dgvGroutingLineDetail.CurrentRow == null) return;
+            try
+            {
+                this.dgvGroutingLineDetail.Rows.Remove(this.dgvGroutingLineDetail.CurrentRow);
+            }
+            catch (System.Exception ex)
+            {
+                ExceptionManager.HandleEventException(ToString(), MethodBase.GetCurrentMethod().Name, Text, ex);
+            }
+        }
+    }
+}
