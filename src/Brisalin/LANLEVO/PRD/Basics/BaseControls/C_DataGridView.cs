@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Brisalin.LANLEVO.PRD.Basics.BaseControls
+{
+    /// <summary>
+    /// 数据表格
+    /// </summary>
+    public class C_DataGridView : DataGridView
+    {
+        #region 右键菜单
+        /// <summary>
+        /// 右键菜单的显示项目
+        /// </summary>
+        [Flags]
+        public enum ContextMenuVisibleFlags
+        {
+            Row = 1,
+            Column = 2,
+            RowHeader = 4,
+            ColumnHeader = 8,
+            Copy = 16,
+            ExportExcel = 32,
+            IconNO_ExportToExcel = 64,
+            ColumnSetting = 128,
+            ColumnVisible = 256,
+            DatasheetSetting = 512,
+            LocatingData = 1024,
+            RefreshingByButton = 2048,
+            RefreshingByF5Key = 4096,
+            IsChangeToContextMenuStyle = 8192,
+            IsCountSum = 16384,
+            ContextMenuVisibleFlags_1 = 32768,
+            ContextMenuVisibleFlags_2 = 65536,
+            Default = Row | Column | Copy | ExportExcel,
+            All = 0x1FFFF,
+        }
+        #endregion
+
+        #region 属性
+        /// <summary>
+        /// 是否允许修改行
+        /// </summary>
+        public bool AllowUserToModifyRows { get; set; }
+
+        /// <summary>
+        /// 未修改单元格的背景色
+        /// </summary>
+        public Color CellBackColorNochanged { get; set; }
+
+        /// <summary>
+        /// 只读单元格的背景色
+        /// </summary>
+        public Color CellBackColorReadOnly { get; set; }
+
+        /// <summary>
+        /// 单元格高度
+        /// </summary>
+        public int CellHeight { get; set; }
+
+        /// <summary>
+        /// 子节点列名
+        /// </summary>
+        public string ChildNodeColumnName { get; set; }
+
+        /// <summary>
+        /// 子节点列标题
+        /// </summary>
+        public string ChildNodeColumnText { get; set; }
+
+        /// <summary>
+        /// 列标题的层数
+        /// </summary>
+        public int ColumnDeep { get; set; }
+
+        /// <summary>
+        /// 多层列标题
+        /// </summary>
+        public TreeView[] ColumnTreeView { get; set; }
+
+        /// <summary>
+        /// 右键菜单的显示项目
+        /// </summary>
+        public ContextMenuVisibleFlags ContextMenuVisible { get; set; }
+
+        /// <summary>
+        /// 动态列名
+        /// </summary>
+        public string DynamicColumnName { get; set; }
+
+        /// <summary>
+        /// 是否自动合计
+        /// </summary>
+        public bool IsAutoCountSum { get; set; }
+
+        /// <summary>
+        /// 是否自动调整列宽
+        /// </summary>
+        public bool IsAutoResizeColumns { get; set; }
+
+        /// <summary>
+        /// 是否响应F12
+        /// </summary>
+        public bool IsClickF12 { get; set; }
+
+        /// <summary>
+        /// 是否小计
+        /// </summary>
+        public bool IsSubTotalFlag { get; set; }
+
+        /// <summary>
+        /// 横向滚动时是否刷新
+        /// </summary>
+        public bool RefreshAtHscroll { get; set; }
+
+        /// <summary>
+        /// 排序列名
+        /// </summary>
+        public string SortOrderColumnName { get; set; }
+
+        /// <summary>
+        /// 合计列
+        /// </summary>
+        public List<string> TotalSumColumns { get; set; }
+
+        /// <summary>
+        /// 显示行的筛选条件
+        /// </summary>
+        public string ViewRowFilter { get; set; }
+
+        /// <summary>
+        /// 设定输入列的颜色
+        /// </summary>
+        public bool IsSetInputColumnsColor { get; set; }
+        #endregion
+    }
+}

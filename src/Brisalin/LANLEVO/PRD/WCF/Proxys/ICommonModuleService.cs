@@ -1,0 +1,12 @@
+using System.ServiceModel;
+
+namespace Brisalin.LANLEVO.PRD.WCF.Proxys
+{
+    /// <summary>
+    /// 共通模块服务契约
+    /// </summary>
+    [ServiceContract]
+    public interface ICommonModuleService
+    {
+    }
+}
