@@ -1,4 +1,5 @@
 // 服务器的替代程序（stand-in）：代替产品的 WCF 服务器。
+using System;
 using System.ServiceModel;
 using Brisalin.LANLEVO.PRD.WCF.Proxys;
 
@@ -10,5 +11,12 @@ namespace Brisalin.LANLEVO.PRD.Server
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, UseSynchronizationContext = false, IncludeExceptionDetailInFaults = true)]
     public partial class CommonModuleService : ICommonModuleService
     {
+        /// <summary>
+        /// 业务日期：今天（不含时间）
+        /// </summary>
+        public DateTime GetAccountDate()
+        {
+            return DateTime.Today;
+        }
     }
 }

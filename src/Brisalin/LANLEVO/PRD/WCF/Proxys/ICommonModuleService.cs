@@ -1,3 +1,4 @@
+using System;
 using System.ServiceModel;
 
 namespace Brisalin.LANLEVO.PRD.WCF.Proxys
@@ -8,5 +9,10 @@ namespace Brisalin.LANLEVO.PRD.WCF.Proxys
     [ServiceContract]
     public interface ICommonModuleService
     {
+        /// <summary>
+        /// 取得业务日期（不含时间）
+        /// </summary>
+        [OperationContract]
+        DateTime GetAccountDate();
     }
 }

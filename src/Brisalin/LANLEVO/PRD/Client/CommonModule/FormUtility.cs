@@ -1,0 +1,65 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Brisalin.LANLEVO.PRD.Basics.BaseResources;
+using Brisalin.LANLEVO.PRD.WCF.DataModels;
+using Brisalin.LANLEVO.PRD.WCF.Proxys;
+
+namespace Brisalin.LANLEVO.PRD.Client.CommonModule
+{
+    /// <summary>
+    /// 画面的共通处理：表格行中输入编码后，查询并填入该行的数据
+    /// </summary>
+    public static class FormUtility
+    {
+        #region 行数据的绑定
+        /// <summary>
+        /// 按输入的工号查询用户，填入该行（UserID, UserCode, UserName）
+        /// </summary>
+        /// <returns>查到的用户；没有时恢复原值</returns>
+        public static DataTable BindUserRowDataSource(DataGridView dgv, int rowIndex, string columnName, string oldValue)
+        {
+            return BindRowDataSource(dgv, rowIndex, columnName, oldValue, "GetUserRowData", null);
+        }
+        #endregion
+
+        #region 共通
+        /// <summary>
+        /// 以单元格中输入的编码执行查询（FormUtility/requestName），把第一行的各列填入表格行；
+        /// 没有查到时显示提示并恢复原值
+        /// </summary>
+        private static DataTable BindRowDataSource(DataGridView dgv, int rowIndex, string columnName, string oldValue, string requestName, Action<ClientRequestEntity> setProperties)
+        {
+            DataGridViewRow row = dgv.Rows[rowIndex];
+            ClientRequestEntity cre = new ClientRequestEntity();
+            cre.NameSpace = "FormUtility";
+            cre.Name = requestName;
+            cre.Properties["Code"] = Convert.ToString(row.Cells[columnName].Value).Trim();
+            if (setProperties != null)
+            {
+                setProperties(cre);
+            }
+            DataTable dt = PCModuleProxyNew.Service.HandleRequest(cre).Data.Tables[0];
+            if (dt.Rows.Count == 0)
+            {
+                row.Cells[columnName].Value = oldValue == null ? (object)DBNull.Value : oldValue;
+                MessageBox.Show(Messages.MSG_CMN_I002, dgv.FindForm().Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return dt;
+            }
+            DataRowView view = row.DataBoundItem as DataRowView;
+            foreach (DataColumn column in dt.Columns)
+            {
+                if (view != null && view.Row.Table.Columns.Contains(column.ColumnName))
+                {
+                    view[column.ColumnName] = dt.Rows[0][column];
+                }
+                else if (dgv.Columns.Contains(column.ColumnName))
+                {
+                    row.Cells[column.ColumnName].Value = dt.Rows[0][column];
+                }
+            }
+            return dt;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,29 @@
+// 服务器的替代程序（stand-in）：代替产品的 WCF 服务器。
+using System.Data;
+using Brisalin.LANLEVO.PRD.WCF.DataModels;
+
+namespace Brisalin.LANLEVO.PRD.Server.Requests
+{
+    /// <summary>
+    /// 表格行中按编码查询数据（客户端 FormUtility.Bind*RowDataSource）
+    /// </summary>
+    public static class FormUtility
+    {
+        /// <summary>
+        /// 按工号查询有效的用户：UserID, UserCode, UserName
+        /// </summary>
+        public static ServiceResultEntity GetUserRowData(ClientRequestEntity cre)
+        {
+            return Find("Users", "ValueFlag = 1 AND UserCode = " + ServerData.Quote(cre.Properties["Code"] as string), "UserID", "UserCode", "UserName");
+        }
+
+        /// <summary>
+        /// 按条件查询表，返回指定的列
+        /// </summary>
+        private static ServiceResultEntity Find(string table, string filter, params string[] columns)
+        {
+            DataView view = new DataView(ServerData.Table(table), filter, null, DataViewRowState.CurrentRows);
+            return ServerData.Success(ServerData.ToDataSet(view.ToTable(table, false, columns)));
+        }
+    }
+}
