@@ -40,7 +40,10 @@ namespace Brisalin.LANLEVO.PRD.Server
                     {
                         if (column.DataType == typeof(DateTime))
                         {
-                            row[column] = ((DateTime)row[column]).AddMonths(months);
+                            DateTime date = (DateTime)row[column];
+                            DateTime moved = date.AddMonths(months);
+                            // 月末日仍为月末日
+                            row[column] = date.AddDays(1).Day == 1 ? moved.AddDays(DateTime.DaysInMonth(moved.Year, moved.Month) - moved.Day) : moved;
                         }
                         else if (column.ColumnName.Equals("YYYYMM", StringComparison.OrdinalIgnoreCase))
                         {
