@@ -91,6 +91,16 @@ namespace Brisalin.LANLEVO.PRD.Basics.BaseControls
         public string DynamicColumnName { get; set; }
 
         /// <summary>
+        /// 数量格式的列
+        /// </summary>
+        public List<string> FormatQuantityColumns { get; set; }
+
+        /// <summary>
+        /// 横向合并的列（键：行号，值：列名）
+        /// </summary>
+        public Dictionary<int, List<string>> HorizontalMergeColumn { get; set; }
+
+        /// <summary>
         /// 是否自动合计
         /// </summary>
         public bool IsAutoCountSum { get; set; }
@@ -106,9 +116,39 @@ namespace Brisalin.LANLEVO.PRD.Basics.BaseControls
         public bool IsClickF12 { get; set; }
 
         /// <summary>
+        /// 是否合并单元格
+        /// </summary>
+        public bool IsOpenMergeCellFlag { get; set; }
+
+        /// <summary>
         /// 是否小计
         /// </summary>
         public bool IsSubTotalFlag { get; set; }
+
+        /// <summary>
+        /// 是否从顶层开始合并
+        /// </summary>
+        public bool IsTopDeep { get; set; }
+
+        /// <summary>
+        /// 合并的列
+        /// </summary>
+        public List<string> MergeColumnNames { get; set; }
+
+        /// <summary>
+        /// 合并的明细列
+        /// </summary>
+        public List<string> MergeDetailColumnNames { get; set; }
+
+        /// <summary>
+        /// 只按本列合并的列
+        /// </summary>
+        public string MergeOnlyColumn { get; set; }
+
+        /// <summary>
+        /// 只按本列合并的明细列
+        /// </summary>
+        public string MergeDetailOnlyColumn { get; set; }
 
         /// <summary>
         /// 横向滚动时是否刷新
