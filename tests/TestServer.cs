@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using Brisalin.LANLEVO.PRD.Server;
 using Xunit;
@@ -22,7 +23,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
             ServerData.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SeedData.xml"));
             if (!_opened)
             {
-                ServerHost.Open("http://127.0.0.1:18733/");
+                ServerHost.Open(ConfigurationManager.AppSettings["BaseAddress"]);
                 _opened = true;
             }
         }
