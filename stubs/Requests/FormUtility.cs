@@ -25,5 +25,20 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
             DataView view = new DataView(ServerData.Table(table), filter, null, DataViewRowState.CurrentRows);
             return ServerData.Success(ServerData.ToDataSet(view.ToTable(table, false, columns)));
         }
+
+        /// <summary>
+        /// 按员工编码查询员工：Staffid, StaffCode, Staffname, Jobs, JobsName, Organizationid, Organizationname, Staffstatus, staffStatusName
+        /// </summary>
+        public static ServiceResultEntity GetStaffRowData(ClientRequestEntity cre)
+        {
+            DataTable result = HRModuleService.StaffTable("Staff");
+            foreach (DataRow staff in ServerData.Table("Staff").Select("StaffCode = " + ServerData.Quote(cre.Properties["Code"] as string)))
+            {
+                DataRow row = result.NewRow();
+                HRModuleService.FillStaff(row, staff);
+                result.Rows.Add(row);
+            }
+            return ServerData.Success(ServerData.ToDataSet(result));
+        }
     }
 }

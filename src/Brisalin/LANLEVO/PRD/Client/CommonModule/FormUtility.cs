@@ -21,6 +21,17 @@ namespace Brisalin.LANLEVO.PRD.Client.CommonModule
         {
             return BindRowDataSource(dgv, rowIndex, columnName, oldValue, "GetUserRowData", null);
         }
+
+        /// <summary>
+        /// 按输入的员工编码查询员工，填入该行（员工ID、姓名、员工工种、组织机构、员工状态）
+        /// </summary>
+        /// <param name="userID">配置员工的工号（不影响查询）</param>
+        /// <param name="flag">调用方均为 true（不影响查询）</param>
+        /// <returns>查到的员工；没有时恢复原值</returns>
+        public static DataTable BindStaffRowDataSource(DataGridView dgv, int rowIndex, string columnName, string oldValue, int userID, bool flag)
+        {
+            return BindRowDataSource(dgv, rowIndex, columnName, oldValue, "GetStaffRowData", null);
+        }
         #endregion
 
         #region 共通

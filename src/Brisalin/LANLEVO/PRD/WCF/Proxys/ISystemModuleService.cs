@@ -1,3 +1,4 @@
+using System.Data;
 using System.ServiceModel;
 
 namespace Brisalin.LANLEVO.PRD.WCF.Proxys
@@ -8,5 +9,10 @@ namespace Brisalin.LANLEVO.PRD.WCF.Proxys
     [ServiceContract]
     public interface ISystemModuleService
     {
+        /// <summary>
+        /// 工号的工种（F_PC_0402）
+        /// </summary>
+        [OperationContract]
+        DataSet GetJobByUserId(int userID);
     }
 }
