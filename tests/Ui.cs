@@ -42,6 +42,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
             Exception error = null;
             Thread thread = new Thread(() =>
             {
+                WindowsFormsSynchronizationContext.AutoInstall = false;
                 HashSet<Form> handled = new HashSet<Form>();
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => HandleModal(handled);

@@ -21,6 +21,8 @@ namespace Brisalin.LANLEVO.PRD.Client
         [STAThread]
         public static void Main()
         {
+            // 界面线程不使用同步上下文：否则 Mono 的 WCF 调用在界面线程上会超时
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             try
