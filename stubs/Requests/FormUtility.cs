@@ -1,4 +1,5 @@
 // 服务器的替代程序（stand-in）：代替产品的 WCF 服务器。
+using System;
 using System.Data;
 using Brisalin.LANLEVO.PRD.WCF.DataModels;
 
@@ -24,6 +25,39 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
         {
             DataView view = new DataView(ServerData.Table(table), filter, null, DataViewRowState.CurrentRows);
             return ServerData.Success(ServerData.ToDataSet(view.ToTable(table, false, columns)));
+        }
+
+        /// <summary>
+        /// 按产品编码查询有效的产品：GoodsID, GoodsCode, GoodsName, GoodsTypeName, GoodsSpecification
+        /// </summary>
+        public static ServiceResultEntity GetGoodsRowData(ClientRequestEntity cre)
+        {
+            DataTable goods = Find("Goods", "ValueFlag = 1 AND GoodsCode = " + ServerData.Quote(cre.Properties["Code"] as string),
+                "GoodsID", "GoodsCode", "GoodsName", "GoodsTypeID", "GoodsSpecification").Data.Tables[0];
+            goods.Columns.Add("GoodsTypeName", typeof(string)).SetOrdinal(3);
+            foreach (DataRow row in goods.Rows)
+            {
+                DataRow[] types = ServerData.Table("GoodsType").Select("GoodsTypeID = " + (row.IsNull("GoodsTypeID") ? 0 : row["GoodsTypeID"]));
+                row["GoodsTypeName"] = types.Length == 0 ? DBNull.Value : types[0]["GoodsTypeName"];
+            }
+            goods.Columns.Remove("GoodsTypeID");
+            return ServerData.Success(goods.DataSet);
+        }
+
+        /// <summary>
+        /// 按缺陷编码查询缺陷：DefectID, DefectCode, DefectName
+        /// </summary>
+        public static ServiceResultEntity GetDefectRowData(ClientRequestEntity cre)
+        {
+            return Find("Defect", "DefectCode = " + ServerData.Quote(cre.Properties["Code"] as string), "DefectID", "DefectCode", "DefectName");
+        }
+
+        /// <summary>
+        /// 按工种编码查询工种：JobsID, JobsCode, JobsName
+        /// </summary>
+        public static ServiceResultEntity GetJobsRowData(ClientRequestEntity cre)
+        {
+            return Find("Jobs", "JobsCode = " + ServerData.Quote(cre.Properties["Code"] as string), "JobsID", "JobsCode", "JobsName");
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
     public static class Login
     {
         /// <summary>
-        /// 按工号登录：返回用户（User）、其权限（UserRight）及功能一览（Function）
+        /// 按工号登录：返回用户（User）、其权限（UserRight）、功能一览（Function）及系统缓存表（ProcedureModelType）
         /// </summary>
         public static ServiceResultEntity LogIn(ClientRequestEntity cre)
         {
@@ -26,7 +26,7 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
             {
                 rights.ImportRow(row);
             }
-            return ServerData.Success(ServerData.ToDataSet(user, rights, ServerData.Table("Function")));
+            return ServerData.Success(ServerData.ToDataSet(user, rights, ServerData.Table("Function"), ServerData.Table("ProcedureModelType")));
         }
     }
 }

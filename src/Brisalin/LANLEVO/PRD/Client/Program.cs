@@ -58,6 +58,7 @@ namespace Brisalin.LANLEVO.PRD.Client
             entity.FunctionData = sre.Data.Tables["Function"];
             LogInUserInfo.CurrentUser = new LogInUserInfo();
             LogInUserInfo.CurrentUser.CurrentUserEntity = entity;
+            LogInUserInfo.CurrentUser.SystemParameterData = sre.Data;
         }
     }
 }

@@ -21,6 +21,42 @@ namespace Brisalin.LANLEVO.PRD.Client.CommonModule
         {
             return BindRowDataSource(dgv, rowIndex, columnName, oldValue, "GetUserRowData", null);
         }
+
+        /// <summary>
+        /// 按输入的产品编码查询产品，填入该行（GoodsID, GoodsCode, GoodsName, GoodsTypeName, GoodsSpecification）
+        /// </summary>
+        /// <returns>查到的产品；没有时恢复原值</returns>
+        public static DataTable BindGoodsRowDataSource(DataGridView dgv, int rowIndex, string columnName, string oldValue)
+        {
+            return BindRowDataSource(dgv, rowIndex, columnName, oldValue, "GetGoodsRowData", null);
+        }
+
+        /// <summary>
+        /// 按输入的缺陷编码查询缺陷，填入该行（DefectID, DefectCode, DefectName）
+        /// </summary>
+        /// <returns>查到的缺陷；没有时恢复原值</returns>
+        public static DataTable BindDefectRowDataSource(DataGridView dgv, int rowIndex, string columnName, string oldValue)
+        {
+            return BindRowDataSource(dgv, rowIndex, columnName, oldValue, "GetDefectRowData", null);
+        }
+
+        /// <summary>
+        /// 按输入的缺陷编码查询缺陷，填入该行（DefectID, DefectCode, DefectName）；同一缺陷可出现在多行（与不同的责任工种组合）
+        /// </summary>
+        /// <returns>查到的缺陷；没有时恢复原值</returns>
+        public static DataTable BindDefectRowRepeatDataSource(DataGridView dgv, int rowIndex, string columnName, string oldValue)
+        {
+            return BindRowDataSource(dgv, rowIndex, columnName, oldValue, "GetDefectRowData", null);
+        }
+
+        /// <summary>
+        /// 按输入的工种编码查询一个工种，填入该行（JobsID, JobsCode, JobsName）
+        /// </summary>
+        /// <returns>查到的工种；没有时恢复原值</returns>
+        public static DataTable BindJobsOneRowDataSource(DataGridView dgv, int rowIndex, string columnName, string oldValue)
+        {
+            return BindRowDataSource(dgv, rowIndex, columnName, oldValue, "GetJobsRowData", null);
+        }
         #endregion
 
         #region 共通

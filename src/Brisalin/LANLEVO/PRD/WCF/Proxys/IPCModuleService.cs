@@ -15,5 +15,29 @@ namespace Brisalin.LANLEVO.PRD.WCF.Proxys
         /// </summary>
         [OperationContract]
         DataSet GetLineChange(GetLineChangeEntity entity);
+
+        /// <summary>
+        /// 生产线配置：生产线、工序及其产品、工号、缺陷、漏检缺陷、窑具
+        /// </summary>
+        [OperationContract]
+        DataSet GetProductionLineDetail(int lineID);
+
+        /// <summary>
+        /// 工序是否有在产产品（true：不能删除）
+        /// </summary>
+        [OperationContract]
+        bool GetAllowDelete(int procedureID);
+
+        /// <summary>
+        /// 保存生产线（&gt;0：生产线ID，-7：已被修改，-3：编码已存在，-10：工序数超过授权）
+        /// </summary>
+        [OperationContract]
+        int SaveProductionLine(ProductionLineEntity entity);
+
+        /// <summary>
+        /// 保存一个工序的属性（&gt;0：成功）
+        /// </summary>
+        [OperationContract]
+        int SaveProcedureInfo(ProcedureEntity entity);
     }
 }
