@@ -73,7 +73,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
         }
 
         /// <summary>
-        /// 选择的组织机构ID（没有时为 null）；程序中设定时检索并显示其编码
+        /// 选择的组织机构ID（没有时为 null）；程序中设定时检索并显示其编码，不存在的ID（如 0）为没有选择
         /// </summary>
         public int? OrganizationID
         {
@@ -83,7 +83,6 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
             }
             set
             {
-                _organizationID = value;
                 DataRow found = null;
                 if (value.HasValue)
                 {
@@ -96,6 +95,7 @@ namespace Brisalin.LANLEVO.PRD.Client.Controls
                         }
                     }
                 }
+                _organizationID = found == null ? null : value;
                 OrganizationCode = found == null ? string.Empty : found["OrganizationCode"].ToString();
                 OrganizationName = found == null ? string.Empty : found["OrganizationName"].ToString();
             }
