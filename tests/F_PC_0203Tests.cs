@@ -84,14 +84,6 @@ namespace Brisalin.LANLEVO.PRD.Tests
         }
 
         /// <summary>
-        /// 下一个模态画面出现后，在它的消息循环中（计时器处理之外，以便处理其中的消息框）执行 action
-        /// </summary>
-        private static void OnDialog(Action<Form> action)
-        {
-            Ui.Dialogs.Enqueue(d => d.BeginInvoke((MethodInvoker)(() => action(d))));
-        }
-
-        /// <summary>
         /// 节点的工序实体
         /// </summary>
         private static ProcedureEntity Entity(FlowNode node)
@@ -130,7 +122,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
                 Program.LogIn("admin");
                 F_Main main = new F_Main();
                 main.Show();
-                OnDialog(form =>
+                Ui.Dialogs.Enqueue(form =>
                 {
                     box = Ui.Get<FlowBox>(form, "flowBox");
                     Ui.Click(form, "btnClose");
@@ -189,7 +181,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
                 Assert.Equal(new Size(1000, 700), box.CanvasSize);
 
                 SaveFileDialog dialog = Ui.Get<SaveFileDialog>(form, "saveFileDialog1");
-                OnDialog(d =>
+                Ui.Dialogs.Enqueue(d =>
                 {
                     Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = file;
                     Ui.Click(dialog, "openSaveButton");
@@ -213,7 +205,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
             EditSC01((form, box) =>
             {
                 FlowNode check = box.AllNodes[2];
-                OnDialog(d =>
+                Ui.Dialogs.Enqueue(d =>
                 {
                     Ui.Get<C_TextBox>(d, "txtProcedureName").Text = "终检";
                     C_DataGridView defects = Ui.Get<C_DataGridView>(d, "dgvDefect");
@@ -246,7 +238,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
             {
                 Ui.Click(form, "btnPiece");
                 FlowNode node = box.AllNodes[0];
-                OnDialog(d =>
+                Ui.Dialogs.Enqueue(d =>
                 {
                     Ui.Get<C_TextBox>(d, "txtProcedureCode").Text = "A1";
                     Ui.Get<C_TextBox>(d, "txtProcedureName").Text = "装窑";

@@ -90,7 +90,9 @@ namespace Brisalin.LANLEVO.PRD.Tests
                 }
                 else if (Dialogs.Count > 0)
                 {
-                    Dialogs.Dequeue()(form);
+                    // 在画面的消息循环中执行：其中打开的消息框由之后的计时器处理
+                    Action<Form> action = Dialogs.Dequeue();
+                    form.BeginInvoke((MethodInvoker)(() => action(form)));
                 }
                 else
                 {
