@@ -10,6 +10,11 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
     public static class Login
     {
         /// <summary>
+        /// 登录中的工号（新建的数据的创建者）
+        /// </summary>
+        public static string LogInUserCode { get; private set; }
+
+        /// <summary>
         /// 按工号登录：返回用户（User）、其权限（UserRight）及功能一览（Function）
         /// </summary>
         public static ServiceResultEntity LogIn(ClientRequestEntity cre)
@@ -19,6 +24,7 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
             {
                 return ServerData.Error("工号不存在。");
             }
+            LogInUserCode = users[0]["UserCode"].ToString();
             DataTable user = users.CopyToDataTable();
             user.TableName = "User";
             DataTable rights = ServerData.Table("UserRight").Clone();
