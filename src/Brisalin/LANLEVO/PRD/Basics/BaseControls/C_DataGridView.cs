@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -174,6 +175,52 @@ namespace Brisalin.LANLEVO.PRD.Basics.BaseControls
         /// 设定输入列的颜色
         /// </summary>
         public bool IsSetInputColumnsColor { get; set; }
+        #endregion
+
+        #region 新行（Mono）
+        /// <summary>
+        /// 在 Mono 上运行
+        /// </summary>
+        private static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
+
+        /// <summary>
+        /// 用户进入新行时：Mono 对绑定的数据源的新行处理（AddNew）会重复加入行、打乱行与数据的对应，
+        /// 因此在 Mono 上改为在数据表中加入一个空行，并把当前单元格移到该行
+        /// </summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (IsMono && AddDataRow())
+            {
+                return;
+            }
+            base.OnUserAddedRow(e);
+        }
+
+        /// <summary>
+        /// 在绑定的数据表中加入一个空行，把当前单元格移到该行的同一列
+        /// </summary>
+        /// <returns>数据源不是数据表时为 false</returns>
+        private bool AddDataRow()
+        {
+            DataView view = DataSource == null || BindingContext == null ? null : ((CurrencyManager)BindingContext[DataSource, DataMember]).List as DataView;
+            if (view == null || CurrentCell == null)
+            {
+                return false;
+            }
+            int columnIndex = CurrentCell.ColumnIndex;
+            DataRow dataRow = view.Table.NewRow();
+            view.Table.Rows.Add(dataRow);
+            foreach (DataGridViewRow row in Rows)
+            {
+                DataRowView item = row.DataBoundItem as DataRowView;
+                if (item != null && item.Row == dataRow)
+                {
+                    CurrentCell = row.Cells[columnIndex];
+                    break;
+                }
+            }
+            return true;
+        }
         #endregion
     }
 }
