@@ -7,5 +7,12 @@ namespace Brisalin.LANLEVO.PRD.Basics.BaseControls
     /// </summary>
     public class C_DGV_Column_ListBoxComboBox : DataGridViewComboBoxColumn
     {
+        /// <summary>
+        /// 构造函数：单元格为 C_DGV_Cell_ListBoxComboBox
+        /// </summary>
+        public C_DGV_Column_ListBoxComboBox()
+        {
+            CellTemplate = new C_DGV_Cell_ListBoxComboBox();
+        }
     }
 }
