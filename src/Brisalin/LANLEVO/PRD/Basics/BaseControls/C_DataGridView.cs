@@ -189,6 +189,11 @@ namespace Brisalin.LANLEVO.PRD.Basics.BaseControls
         /// </summary>
         protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
         {
+            // 值变化的处理中删除行使当前单元格移到新行时：不是用户加行
+            if (IsMono && _changingCell != null)
+            {
+                return;
+            }
             if (IsMono && AddDataRow())
             {
                 return;
@@ -220,6 +225,72 @@ namespace Brisalin.LANLEVO.PRD.Basics.BaseControls
                 }
             }
             return true;
+        }
+        #endregion
+
+        #region 行的删除与单元格值的变化（Mono）
+        /// <summary>
+        /// 行集合：程序删除绑定的行时同时删除其数据
+        /// </summary>
+        protected override DataGridViewRowCollection CreateRowsInstance()
+        {
+            return new C_DataGridViewRowCollection(this);
+        }
+
+        /// <summary>
+        /// 正在通知值变化的单元格
+        /// </summary>
+        private DataGridViewCell _changingCell;
+
+        /// <summary>
+        /// 中止 Mono 提交编辑后的处理的标记（作为提交时的错误，不通知）
+        /// </summary>
+        private static readonly OperationCanceledException EditEndedByChange = new OperationCanceledException("编辑已在值变化的处理前结束");
+
+        /// <summary>
+        /// 单元格的值变化：Mono 提交编辑时，通知值变化时单元格仍在编辑状态，处理中删除该行、改写该单元格等操作
+        /// 会再次提交编辑框中的文字（无限递归或恢复原值）。因此在 Mono 上先结束编辑再通知，
+        /// 结束编辑时再次提交的同一单元格不再通知。处理中删除了该行、当前单元格移到新行时，
+        /// 中止其后 Mono 的结束编辑处理（否则把新行当作已加入的行，留下未绑定的空行）
+        /// </summary>
+        protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell cell = e.RowIndex < 0 || e.ColumnIndex < 0 ? null : Rows[e.RowIndex].Cells[e.ColumnIndex];
+            if (IsMono && cell != null && cell == _changingCell)
+            {
+                return;
+            }
+            bool committing = IsMono && cell != null && cell == CurrentCell && IsCurrentCellInEditMode;
+            DataGridViewCell outer = _changingCell;
+            _changingCell = cell;
+            try
+            {
+                if (committing)
+                {
+                    EndEdit();
+                }
+                base.OnCellValueChanged(e);
+            }
+            finally
+            {
+                _changingCell = outer;
+            }
+            if (committing && CurrentCell != null && CurrentCell.OwningRow != cell.OwningRow && CurrentCell.RowIndex == NewRowIndex)
+            {
+                throw EditEndedByChange;
+            }
+        }
+
+        /// <summary>
+        /// 数据错误：中止提交后处理的标记不通知
+        /// </summary>
+        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
+        {
+            if (e.Exception == EditEndedByChange)
+            {
+                return;
+            }
+            base.OnDataError(displayErrorDialogIfNoHandler, e);
         }
         #endregion
     }
