@@ -26,6 +26,7 @@ namespace Brisalin.LANLEVO.PRD.Server
             }
             lock (ServerData.Db)
             {
+                Requests.FPC1204.CarryOverIfDue();
                 try
                 {
                     return (ServiceResultEntity)method.Invoke(null, new object[] { cre });
