@@ -1,3 +1,4 @@
+using System.Data;
 using System.ServiceModel;
 
 namespace Brisalin.LANLEVO.PRD.WCF.Proxys
@@ -8,5 +9,10 @@ namespace Brisalin.LANLEVO.PRD.WCF.Proxys
     [ServiceContract]
     public interface ISystemModuleService
     {
+        /// <summary>
+        /// 按编码取得系统设定（Tables[0]：SettingCode, SettingValue）
+        /// </summary>
+        [OperationContract]
+        DataSet GetSystemSettingDataByCode(string settingCode);
     }
 }
