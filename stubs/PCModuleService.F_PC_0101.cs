@@ -217,7 +217,7 @@ namespace Brisalin.LANLEVO.PRD.Server
         }
 
         /// <summary>
-        /// 整线变产：成型线 正常→整线变产；各成型模具（停用或正常）开始整线变产履历，模具下线，成型模具结束使用
+        /// 整线变产：成型线 正常→整线变产；各成型模具（停用或正常）模具下线，成型模具结束使用，开始整线变产履历
         /// （整线变产结束时由 F_PC_0103_1 重新上模）
         /// </summary>
         public int UpdateAllLineStartGroutingLineDetail(DataTable dtDetail, int groutingLineID, DateTime lineOPTimeStamp)
@@ -238,9 +238,9 @@ namespace Brisalin.LANLEVO.PRD.Server
                 DateTime now = ServerData.NewTimeStamp();
                 for (int i = 0; i < rows.Count; i++)
                 {
-                    OpenRecord(positions[i], rows[i], 6, now);
                     ReleaseMould(positions[i], rows[i], now);
                     ClosePosition(positions[i], now);
+                    OpenRecord(positions[i], rows[i], 6, now);
                     Update(positions[i], rows[i], now);
                 }
                 line["GMouldStatus"] = 4;
