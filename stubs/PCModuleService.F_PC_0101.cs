@@ -271,7 +271,7 @@ namespace Brisalin.LANLEVO.PRD.Server
                     // 换模不改变产品
                     rows[i]["GoodsID"] = positions[i]["GoodsID"];
                 }
-                string error = CheckMoulds(rows, true);
+                string error = CheckMoulds(rows);
                 if (error != null)
                 {
                     return ServerData.Error(error);
@@ -309,7 +309,7 @@ namespace Brisalin.LANLEVO.PRD.Server
                     }
                     row["GoodsID"] = goodsID;
                 }
-                string error = CheckMoulds(rows, true);
+                string error = CheckMoulds(rows);
                 if (error != null)
                 {
                     return ServerData.Error(error);
@@ -504,9 +504,9 @@ namespace Brisalin.LANLEVO.PRD.Server
         /// <summary>
         /// 检查各行要绑定的条码模具：在库或待产，产品与行相同；PC_001 为 "2" 时每行都必须绑定。返回错误信息或 null
         /// </summary>
-        internal static string CheckMoulds(List<DataRow> rows, bool checkSetting)
+        internal static string CheckMoulds(List<DataRow> rows)
         {
-            if (checkSetting && SettingValue("PC_001") == "2" && rows.Any(r => r.IsNull("MouldID")))
+            if (SettingValue("PC_001") == "2" && rows.Any(r => r.IsNull("MouldID")))
             {
                 return "不是所有成型模具都绑定了条码，请绑定条码模具后再保存。";
             }

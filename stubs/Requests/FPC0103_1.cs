@@ -79,7 +79,7 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
                     return ServerData.Error("产品编码不能为空。");
                 }
             }
-            string error = PCModuleService.CheckMoulds(rows, true);
+            string error = PCModuleService.CheckMoulds(rows);
             if (error != null)
             {
                 return ServerData.Error(error);
