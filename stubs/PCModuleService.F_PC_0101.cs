@@ -21,9 +21,16 @@ namespace Brisalin.LANLEVO.PRD.Server
         internal const int Changed = -500;
 
         /// <summary>
-        /// 替代程序没有会话：操作者记为系统管理员
+        /// 操作者：登录的用户（还没有登录时为系统管理员）
         /// </summary>
-        internal const int OperatorUserID = 1;
+        internal static int OperatorUserID
+        {
+            get
+            {
+                DataRow user = ServerData.Table("Users").Select("UserCode = " + ServerData.Quote(Requests.Login.LogInUserCode)).FirstOrDefault();
+                return user == null ? 1 : Convert.ToInt32(user["UserID"]);
+            }
+        }
 
         /// <summary>
         /// 成型模具状态名：0 停用，1 正常，2 维修，3 换模，4 变产
