@@ -16,6 +16,14 @@ namespace Brisalin.WinForm.Controls
         private bool _mustInput;
 
         /// <summary>
+        /// 构造函数（大小随文字自动调整：画面上的固定大小装不下文字时，Mono 不显示文字）
+        /// </summary>
+        public LblLabel()
+        {
+            AutoSize = true;
+        }
+
+        /// <summary>
         /// 是否为必须输入项目的标签
         /// </summary>
         public bool MustInput
