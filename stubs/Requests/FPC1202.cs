@@ -12,22 +12,21 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
     public static class FPC1202
     {
         /// <summary>
-        /// 下一个结转月份：LastYYYYMM（最后结转的月份）, YYYYMM（其下月）, BeginDate（最后结转的结束日期的次日）；还没有结转时均为空
+        /// 下一个结转月份：YYYYMM（最后结转月份的下月）, BeginDate（最后结转的结束日期的次日）；还没有结转时均为空
         /// </summary>
         public static ServiceResultEntity GetFPC1202LoadData(ClientRequestEntity cre)
         {
             DataTable load = new DataTable("LoadData");
-            load.Columns.Add("LastYYYYMM", typeof(string));
             load.Columns.Add("YYYYMM", typeof(string));
             load.Columns.Add("BeginDate", typeof(DateTime));
             DataRow last = LastCarryOver();
             if (last == null)
             {
-                load.Rows.Add(DBNull.Value, DBNull.Value, DBNull.Value);
+                load.Rows.Add(DBNull.Value, DBNull.Value);
             }
             else
             {
-                load.Rows.Add(last["YYYYMM"], NextMonth(last), Convert.ToDateTime(last["EndDate"]).Date.AddDays(1));
+                load.Rows.Add(NextMonth(last), Convert.ToDateTime(last["EndDate"]).Date.AddDays(1));
             }
             return ServerData.Success(ServerData.ToDataSet(load));
         }
