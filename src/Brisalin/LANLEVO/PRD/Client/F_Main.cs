@@ -24,6 +24,7 @@ namespace Brisalin.LANLEVO.PRD.Client
             menu.DropDownItems.Add("模具盘点", null, (s, e) => new PMModule.F_PC_1102().ShowDialog());
             menu.DropDownItems.Add("模具管理", null, (s, e) => F_PC_0101_1_1.Instance.ActivateForm());
             menu.DropDownItems.Add("模具履历", null, (s, e) => F_PC_0105_1.Instance.ShowDialog(this));
+            menu.DropDownItems.Add("模具库存结转", null, (s, e) => F_PC_1201.Instance.ActivateForm());
         }
         #endregion
     }
