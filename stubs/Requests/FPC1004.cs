@@ -1,5 +1,8 @@
 // 服务器的替代程序（stand-in）：代替产品的 WCF 服务器。
+using System;
+using System.Collections.Generic;
 using System.Data;
+using Brisalin.LANLEVO.PRD.Basics.BaseResources;
 using Brisalin.LANLEVO.PRD.WCF.DataModels;
 
 namespace Brisalin.LANLEVO.PRD.Server.Requests
@@ -14,11 +17,135 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
         /// </summary>
         public static ServiceResultEntity GetFPC1004LoadData(ClientRequestEntity cre)
         {
-            DataView view = new DataView(ServerData.Table("Dictionary"), "DictionaryType = 'ScrapReason'", "DisplayNo", DataViewRowState.CurrentRows);
-            DataTable reasons = view.ToTable("ScrapReason", false, "DictionaryID", "DictionaryValue");
-            reasons.Columns["DictionaryID"].ColumnName = "dictionaryid";
-            reasons.Columns["DictionaryValue"].ColumnName = "dictionaryvalue";
-            return ServerData.Success(ServerData.ToDataSet(reasons));
+            return ServerData.Success(ServerData.ToDataSet(FPC1001.Dictionary("ScrapReason")));
+        }
+
+        /// <summary>
+        /// 对所选模具（MouldIDs）执行操作：领用、回收、报损、报损撤销、变更型号；有一个模具的状态不允许时全部不执行
+        /// </summary>
+        public static ServiceResultEntity SetFPC1004Data(ClientRequestEntity cre)
+        {
+            Constant.MouldOperationType type = (Constant.MouldOperationType)Convert.ToInt32(cre.Properties["MouldOperationType"]);
+            int[] allowed;
+            string statusNames;
+            switch (type)
+            {
+                case Constant.MouldOperationType.Recept:
+                    allowed = new[] { 1 };
+                    statusNames = "【在库】";
+                    break;
+                case Constant.MouldOperationType.StockIn:
+                    allowed = new[] { 3 };
+                    statusNames = "【待产】";
+                    break;
+                case Constant.MouldOperationType.StockOutScrap:
+                    allowed = new[] { 1, 3 };
+                    statusNames = "【在库】、【待产】";
+                    break;
+                case Constant.MouldOperationType.CancelScrap:
+                    allowed = new[] { 4 };
+                    statusNames = "【报废】";
+                    break;
+                case Constant.MouldOperationType.ModifyMoldType:
+                    allowed = new[] { 1, 2, 3 };
+                    statusNames = "【在库】、【在产】、【待产】";
+                    break;
+                default:
+                    return ServerData.Error("未知的模具操作类型。");
+            }
+
+            List<int> ids = FPC1001.Ids(FPC1001.Property(cre, "MouldIDs"));
+            if (ids == null)
+            {
+                return ServerData.Error("没有选择任何模具。");
+            }
+            List<DataRow> moulds = new List<DataRow>();
+            foreach (int id in ids)
+            {
+                DataRow[] rows = ServerData.Table("Mould").Select("MouldID = " + id);
+                if (rows.Length == 0)
+                {
+                    return ServerData.Error("模具不存在。");
+                }
+                if (Array.IndexOf(allowed, Convert.ToInt32(rows[0]["MouldStatus"])) < 0)
+                {
+                    return ServerData.Error("模具【" + rows[0]["MouldBarcode"] + "】不是" + statusNames + "状态，不能操作。");
+                }
+                moulds.Add(rows[0]);
+            }
+
+            object reason = FPC1001.Property(cre, "ScrapReason");
+            DataRow[] goods = new DataRow[0];
+            if (type == Constant.MouldOperationType.StockOutScrap
+                && (reason == null || FPC1001.Find("Dictionary", "DictionaryType = 'ScrapReason' AND DictionaryID", reason, "DictionaryID") == DBNull.Value))
+            {
+                return ServerData.Error(string.Format(Messages.MSG_CMN_W005, "报废原因"));
+            }
+            if (type == Constant.MouldOperationType.ModifyMoldType)
+            {
+                object goodsID = FPC1001.Property(cre, "GoodsID");
+                goods = goodsID == null ? goods : ServerData.Table("Goods").Select("ValueFlag = 1 AND GoodsID = " + Convert.ToInt32(goodsID));
+                if (goods.Length == 0)
+                {
+                    return ServerData.Error("产品型号不存在。");
+                }
+            }
+
+            foreach (DataRow m in moulds)
+            {
+                DataRow log = Log(m, (int)type, FPC1001.Property(cre, "Remarks"));
+                switch (type)
+                {
+                    case Constant.MouldOperationType.Recept:
+                        m["MouldStatus"] = 3;
+                        break;
+                    case Constant.MouldOperationType.StockIn:
+                        m["MouldStatus"] = 1;
+                        break;
+                    case Constant.MouldOperationType.StockOutScrap:
+                        m["StatusBeforeScrap"] = m["MouldStatus"];
+                        m["MouldStatus"] = 4;
+                        m["ScrapDate"] = DateTime.Now;
+                        m["ScrapUserID"] = Login.User["UserID"];
+                        m["ScrapUserCode"] = Login.User["UserCode"];
+                        m["ScrapReasonID"] = log["ScrapReasonID"] = reason;
+                        m["ScrapResponsibility"] = log["ScrapResponsibility"] = FPC1001.Property(cre, "ScrapResponsibility") ?? DBNull.Value;
+                        break;
+                    case Constant.MouldOperationType.CancelScrap:
+                        m["MouldStatus"] = m.IsNull("StatusBeforeScrap") ? 1 : m["StatusBeforeScrap"];
+                        foreach (string name in new[] { "StatusBeforeScrap", "ScrapDate", "ScrapUserID", "ScrapUserCode", "ScrapReasonID", "ScrapResponsibility" })
+                        {
+                            m[name] = DBNull.Value;
+                        }
+                        break;
+                    case Constant.MouldOperationType.ModifyMoldType:
+                        m["GoodsID"] = log["NewGoodsID"] = goods[0]["GoodsID"];
+                        m["GoodsCode"] = goods[0]["GoodsCode"];
+                        break;
+                }
+                log["NewStatus"] = m["MouldStatus"];
+            }
+            return ServerData.Success(null);
+        }
+
+        /// <summary>
+        /// 模具操作的记录（操作前的状态、条码、产品，操作者与时间）
+        /// </summary>
+        internal static DataRow Log(DataRow mould, int operationType, object remarks)
+        {
+            DataTable table = ServerData.Table("MouldOperation");
+            DataRow log = table.NewRow();
+            log["OperationID"] = ServerData.NextId("MouldOperation", "OperationID");
+            log["MouldID"] = mould["MouldID"];
+            log["OperationType"] = operationType;
+            log["OldStatus"] = log["NewStatus"] = mould["MouldStatus"];
+            log["OldBarcode"] = log["NewBarcode"] = mould["MouldBarcode"];
+            log["OldGoodsID"] = log["NewGoodsID"] = mould["GoodsID"];
+            log["Remarks"] = remarks ?? DBNull.Value;
+            log["OperateUserCode"] = Login.User["UserCode"];
+            log["OperateTime"] = DateTime.Now;
+            table.Rows.Add(log);
+            return log;
         }
     }
 }

@@ -10,6 +10,11 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
     public static class Login
     {
         /// <summary>
+        /// 登录中的用户（操作者）：UserID, UserCode
+        /// </summary>
+        public static DataRow User { get; private set; }
+
+        /// <summary>
         /// 按工号登录：返回用户（User）、其权限（UserRight）及功能一览（Function）
         /// </summary>
         public static ServiceResultEntity LogIn(ClientRequestEntity cre)
@@ -20,6 +25,7 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
                 return ServerData.Error("工号不存在。");
             }
             DataTable user = users.CopyToDataTable();
+            User = user.Rows[0];
             user.TableName = "User";
             DataTable rights = ServerData.Table("UserRight").Clone();
             foreach (DataRow row in ServerData.Table("UserRight").Select("UserID = " + users[0]["UserID"]))
