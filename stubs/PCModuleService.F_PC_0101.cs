@@ -27,8 +27,7 @@ namespace Brisalin.LANLEVO.PRD.Server
         {
             get
             {
-                DataRow user = ServerData.Table("Users").Select("UserCode = " + ServerData.Quote(Requests.Login.LogInUserCode)).FirstOrDefault();
-                return user == null ? 1 : Convert.ToInt32(user["UserID"]);
+                return Requests.Login.User == null ? 1 : Convert.ToInt32(Requests.Login.User["UserID"]);
             }
         }
 
