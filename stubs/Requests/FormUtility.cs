@@ -59,5 +59,20 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
         {
             return Find("Jobs", "JobsCode = " + ServerData.Quote(cre.Properties["Code"] as string), "JobsID", "JobsCode", "JobsName");
         }
+
+        /// <summary>
+        /// 按员工编码查询员工：Staffid, StaffCode, Staffname, Jobs, JobsName, Organizationid, Organizationname, Staffstatus, staffStatusName
+        /// </summary>
+        public static ServiceResultEntity GetStaffRowData(ClientRequestEntity cre)
+        {
+            DataTable result = HRModuleService.StaffTable("Staff");
+            foreach (DataRow staff in ServerData.Table("Staff").Select("StaffCode = " + ServerData.Quote(cre.Properties["Code"] as string)))
+            {
+                DataRow row = result.NewRow();
+                HRModuleService.FillStaff(row, staff);
+                result.Rows.Add(row);
+            }
+            return ServerData.Success(ServerData.ToDataSet(result));
+        }
     }
 }

@@ -25,6 +25,8 @@ namespace Brisalin.LANLEVO.PRD.Client
             menu.DropDownItems.Add("模具管理", null, (s, e) => F_PC_0101_1_1.Instance.ActivateForm());
             menu.DropDownItems.Add("模具履历", null, (s, e) => F_PC_0105_1.Instance.ShowDialog(this));
             menu.DropDownItems.Add("模具库存结转", null, (s, e) => F_PC_1201.Instance.ActivateForm());
+            menu.DropDownItems.Add("员工关联", null, (s, e) => new F_PC_0602(null, null).ShowDialog());
+            menu.DropDownItems.Add("班次配置", null, (s, e) => new F_PC_0402(Basics.BaseResources.Constant.FormMode.Add).ShowDialog());
         }
         #endregion
     }

@@ -14,5 +14,9 @@ namespace Brisalin.LANLEVO.PRD.WCF.Proxys
         /// </summary>
         [OperationContract]
         DataSet GetSystemSettingDataByCode(string settingCode);
+        /// 工号的工种（F_PC_0402）
+        /// </summary>
+        [OperationContract]
+        DataSet GetJobByUserId(int userID);
     }
 }
