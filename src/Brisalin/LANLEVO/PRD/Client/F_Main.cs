@@ -20,6 +20,7 @@ namespace Brisalin.LANLEVO.PRD.Client
             MainMenuStrip.Items.Add(menu);
             Controls.Add(MainMenuStrip);
             menu.DropDownItems.Add("成型线变产查询", null, (s, e) => F_PC_0501.Instance.ActivateForm());
+            menu.DropDownItems.Add("模具档案", null, (s, e) => F_PC_1001.Instance.ActivateForm());
             menu.DropDownItems.Add("生产线配置", null, (s, e) => new F_PC_0203(Basics.BaseResources.Constant.FormMode.Add, 0, "", "", "", 1).ShowDialog());
             menu.DropDownItems.Add("模具盘点", null, (s, e) => new PMModule.F_PC_1102().ShowDialog());
             menu.DropDownItems.Add("模具管理", null, (s, e) => F_PC_0101_1_1.Instance.ActivateForm());

@@ -53,7 +53,11 @@ namespace Brisalin.LANLEVO.PRD.Client.CommonModule
                 document.DefaultPageSettings.PaperSize = new PaperSize("Label", 250, 120);
                 document.DefaultPageSettings.Margins = new Margins(10, 10, 10, 10);
                 document.PrinterSettings.Copies = (short)copies;
-                document.BeginPrint += (s, e) => page = 0;
+                document.BeginPrint += (s, e) =>
+                {
+                    page = 0;
+                    e.Cancel = !document.PrinterSettings.IsValid;
+                };
                 document.PrintPage += (s, e) =>
                 {
                     DrawLabel(e.Graphics, e.MarginBounds, labels[page++].Trim());
