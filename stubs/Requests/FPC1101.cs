@@ -77,7 +77,7 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
                 sheet["GoodsTypeCode"] = goodsTypeCode;
                 sheet["GoodsIDList"] = string.Join(",", goodsIDs);
                 sheet["MouldStatusList"] = string.Join(",", statuses);
-                sheet["CreateUserCode"] = Login.LogInUserCode;
+                sheet["CreateUserCode"] = Login.User["UserCode"];
                 sheet["CreateTime"] = DateTime.Now;
                 sheets.Rows.Add(sheet);
 

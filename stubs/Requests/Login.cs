@@ -10,9 +10,9 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
     public static class Login
     {
         /// <summary>
-        /// 登录中的工号（新建的数据的创建者）
+        /// 登录中的用户（操作者）：UserID, UserCode
         /// </summary>
-        public static string LogInUserCode { get; private set; }
+        public static DataRow User { get; private set; }
 
         /// <summary>
         /// 按工号登录：返回用户（User）、其权限（UserRight）、功能一览（Function）及系统缓存表（ProcedureModelType）
@@ -24,8 +24,8 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
             {
                 return ServerData.Error("工号不存在。");
             }
-            LogInUserCode = users[0]["UserCode"].ToString();
             DataTable user = users.CopyToDataTable();
+            User = user.Rows[0];
             user.TableName = "User";
             DataTable rights = ServerData.Table("UserRight").Clone();
             foreach (DataRow row in ServerData.Table("UserRight").Select("UserID = " + users[0]["UserID"]))

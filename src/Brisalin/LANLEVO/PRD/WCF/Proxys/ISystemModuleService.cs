@@ -10,6 +10,10 @@ namespace Brisalin.LANLEVO.PRD.WCF.Proxys
     public interface ISystemModuleService
     {
         /// <summary>
+        /// 按编码取得系统设定（Tables[0]：SettingCode, SettingValue）
+        /// </summary>
+        [OperationContract]
+        DataSet GetSystemSettingDataByCode(string settingCode);
         /// 工号的工种（F_PC_0402）
         /// </summary>
         [OperationContract]
