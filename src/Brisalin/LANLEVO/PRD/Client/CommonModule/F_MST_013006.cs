@@ -53,7 +53,12 @@ namespace Brisalin.LANLEVO.PRD.Client.CommonModule
                 document.DefaultPageSettings.PaperSize = new PaperSize("Label", 250, 120);
                 document.DefaultPageSettings.Margins = new Margins(10, 10, 10, 10);
                 document.PrinterSettings.Copies = (short)copies;
-                document.BeginPrint += (s, e) => page = 0;
+                document.BeginPrint += (s, e) =>
+                {
+                    page = 0;
+                    // 没有安装打印机时不能打印（预览也不能生成页面）
+                    e.Cancel = !document.PrinterSettings.IsValid;
+                };
                 document.PrintPage += (s, e) =>
                 {
                     DrawLabel(e.Graphics, e.MarginBounds, labels[page++].Trim());
