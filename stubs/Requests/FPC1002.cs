@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using Brisalin.LANLEVO.PRD.WCF.DataModels;
 
 namespace Brisalin.LANLEVO.PRD.Server.Requests
@@ -58,20 +59,19 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
             object mouldType = cre.Properties["MouldType"];
             object supplier = cre.Properties["MaterialSupplier"];
             object userID = cre.Properties["UserID"];
-            object[] values = { cre.Properties["Weight"], cre.Properties["Cost"], cre.Properties["StandardGroutingNum"], cre.Properties["OutputCount"] };
-            if (Array.IndexOf(values, null) >= 0 || cre.Properties["ProductionDate"] == null)
+            if (new[] { "Weight", "Cost", "StandardGroutingNum", "OutputCount", "ProductionDate" }.Any(name => cre.Properties[name] == null))
             {
                 return ServerData.Error("模具的重量、成本、标准注浆次数、产出数量及生产日期不能为空。");
             }
-            if (mouldType == null || FPC1001.Find("Dictionary", "DictionaryType = 'MouldType' AND DictionaryID", mouldType, "DictionaryID") == DBNull.Value)
+            if (mouldType == null || ServerData.Table("Dictionary").Select("DictionaryType = 'MouldType' AND DictionaryID = " + Convert.ToInt32(mouldType)).Length == 0)
             {
                 return ServerData.Error("模具类型不存在。");
             }
-            if (supplier == null || FPC1001.Find("Supplier", "SupplierID", supplier, "SupplierID") == DBNull.Value)
+            if (supplier == null || ServerData.Table("Supplier").Select("SupplierID = " + Convert.ToInt32(supplier)).Length == 0)
             {
                 return ServerData.Error("材料供应商不存在。");
             }
-            if (userID == null || FPC1001.Find("Users", "ValueFlag = 1 AND UserID", userID, "UserID") == DBNull.Value)
+            if (userID == null || ServerData.Table("Users").Select("ValueFlag = 1 AND UserID = " + Convert.ToInt32(userID)).Length == 0)
             {
                 return ServerData.Error("生产工号不存在。");
             }

@@ -77,7 +77,7 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
             object reason = FPC1001.Property(cre, "ScrapReason");
             DataRow[] goods = new DataRow[0];
             if (type == Constant.MouldOperationType.StockOutScrap
-                && (reason == null || FPC1001.Find("Dictionary", "DictionaryType = 'ScrapReason' AND DictionaryID", reason, "DictionaryID") == DBNull.Value))
+                && (reason == null || ServerData.Table("Dictionary").Select("DictionaryType = 'ScrapReason' AND DictionaryID = " + Convert.ToInt32(reason)).Length == 0))
             {
                 return ServerData.Error(string.Format(Messages.MSG_CMN_W005, "报废原因"));
             }
