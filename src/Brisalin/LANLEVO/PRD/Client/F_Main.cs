@@ -20,6 +20,7 @@ namespace Brisalin.LANLEVO.PRD.Client
             MainMenuStrip.Items.Add(menu);
             Controls.Add(MainMenuStrip);
             menu.DropDownItems.Add("成型线变产查询", null, (s, e) => F_PC_0501.Instance.ActivateForm());
+            menu.DropDownItems.Add("模具档案", null, (s, e) => F_PC_1001.Instance.ActivateForm());
         }
         #endregion
     }
