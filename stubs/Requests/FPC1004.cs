@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using Brisalin.LANLEVO.PRD.Basics.BaseResources;
 using Brisalin.LANLEVO.PRD.WCF.DataModels;
 
@@ -12,6 +13,18 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
     /// </summary>
     public static class FPC1004
     {
+        /// <summary>
+        /// 各操作允许的模具状态（1 在库、2 在产、3 待产、4 报废）
+        /// </summary>
+        private static readonly Dictionary<Constant.MouldOperationType, int[]> AllowedStatus = new Dictionary<Constant.MouldOperationType, int[]>
+        {
+            { Constant.MouldOperationType.Recept, new[] { 1 } },
+            { Constant.MouldOperationType.StockIn, new[] { 3 } },
+            { Constant.MouldOperationType.StockOutScrap, new[] { 1, 3 } },
+            { Constant.MouldOperationType.CancelScrap, new[] { 4 } },
+            { Constant.MouldOperationType.ModifyMoldType, new[] { 1, 2, 3 } },
+        };
+
         /// <summary>
         /// 报废原因一览（任何操作类型）：dictionaryid, dictionaryvalue
         /// </summary>
@@ -27,31 +40,9 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
         {
             Constant.MouldOperationType type = (Constant.MouldOperationType)Convert.ToInt32(cre.Properties["MouldOperationType"]);
             int[] allowed;
-            string statusNames;
-            switch (type)
+            if (!AllowedStatus.TryGetValue(type, out allowed))
             {
-                case Constant.MouldOperationType.Recept:
-                    allowed = new[] { 1 };
-                    statusNames = "【在库】";
-                    break;
-                case Constant.MouldOperationType.StockIn:
-                    allowed = new[] { 3 };
-                    statusNames = "【待产】";
-                    break;
-                case Constant.MouldOperationType.StockOutScrap:
-                    allowed = new[] { 1, 3 };
-                    statusNames = "【在库】、【待产】";
-                    break;
-                case Constant.MouldOperationType.CancelScrap:
-                    allowed = new[] { 4 };
-                    statusNames = "【报废】";
-                    break;
-                case Constant.MouldOperationType.ModifyMoldType:
-                    allowed = new[] { 1, 2, 3 };
-                    statusNames = "【在库】、【在产】、【待产】";
-                    break;
-                default:
-                    return ServerData.Error("未知的模具操作类型。");
+                return ServerData.Error("未知的模具操作类型。");
             }
 
             List<int> ids = FPC1001.Ids(FPC1001.Property(cre, "MouldIDs"));
@@ -69,7 +60,8 @@ namespace Brisalin.LANLEVO.PRD.Server.Requests
                 }
                 if (Array.IndexOf(allowed, Convert.ToInt32(rows[0]["MouldStatus"])) < 0)
                 {
-                    return ServerData.Error("模具【" + rows[0]["MouldBarcode"] + "】不是" + statusNames + "状态，不能操作。");
+                    string names = string.Join("、", allowed.Select(status => "【" + FPC1001.Find("MouldStatus", "MouldStatusID", status, "MouldStatusName") + "】"));
+                    return ServerData.Error("模具【" + rows[0]["MouldBarcode"] + "】不是" + names + "状态，不能操作。");
                 }
                 moulds.Add(rows[0]);
             }
