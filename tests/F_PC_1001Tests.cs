@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Brisalin.LANLEVO.PRD.Basics.BaseControls;
 using Brisalin.LANLEVO.PRD.Basics.BaseResources;
 using Brisalin.LANLEVO.PRD.Client;
+using Brisalin.LANLEVO.PRD.Client.Controls;
 using Brisalin.LANLEVO.PRD.Client.Controls.SearchBox;
 using Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox;
 using Brisalin.LANLEVO.PRD.Client.PCModule;
@@ -81,9 +82,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
                 F_PC_1001 form = Open();
                 Ui.Dialogs.Enqueue(f =>
                 {
-                    ScbGoods goods = Ui.Get<ScbGoods>(f, "scbGoods");
-                    goods.Text = "MP-201";
-                    goods.SelectTypedCode();
+                    Pick(Ui.Get<ScbGoods>(f, "scbGoods"), "MP-201");
                     defaults = new[] { "txtWeight", "txtCost", "txtStandardGroutingNum", "txtOutputCount" }.Select(n => Ui.Get<TxtNumerical>(f, n).DataValue).ToArray();
                     Ui.Get<FtcFilterComboBox>(f, "ftcMouldType").SelectedValue = 2;
                     Ui.Get<FtcFilterComboBox>(f, "ftcSuppliers").SelectedValue = 2;
@@ -209,12 +208,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
             Ui.Run(() =>
             {
                 F_PC_1001 form = SearchAll();
-                Operate(form, "tsbtnChangeGoodsCode", f =>
-                {
-                    dkGoodsCodeSearchBox goods = Ui.Get<dkGoodsCodeSearchBox>(f, "dkGoodsCode");
-                    goods.Text = "ZB-102";
-                    goods.SelectTypedCode();
-                }, "M0004");
+                Operate(form, "tsbtnChangeGoodsCode", f => Pick(Ui.Get<dkGoodsCodeSearchBox>(f, "dkGoodsCode"), "ZB-102"), "M0004");
                 Assert.Equal(new object[] { "ZB-102", 2 }, new[] { Row(form, "M0004")["GoodsCode"], Row(form, "M0004")["MouldStatus"] });
             });
             Assert.Equal(new[] { "变更型号-【在库、在产、待产】模具保存成功。" }, Ui.Messages);
@@ -259,12 +253,10 @@ namespace Brisalin.LANLEVO.PRD.Tests
         {
             Ui.Run(() =>
             {
-                Program.LogIn("admin");
-                F_PC_1002 form = new F_PC_1002(0);
-                form.Show();
+                F_PC_1002 form = NewMould();
                 Action[] fills =
                 {
-                    () => { ScbGoods goods = Ui.Get<ScbGoods>(form, "scbGoods"); goods.Text = "ZB-102"; goods.SelectTypedCode(); },
+                    () => Pick(Ui.Get<ScbGoods>(form, "scbGoods"), "ZB-102"),
                     () => Ui.Get<FtcFilterComboBox>(form, "ftcMouldType").SelectedValue = 1,
                     () => Ui.Get<FtcFilterComboBox>(form, "ftcSuppliers").SelectedValue = 1,
                     () => Ui.Get<TxtNumerical>(form, "txtWeight").DataValue = 100m,
@@ -287,12 +279,8 @@ namespace Brisalin.LANLEVO.PRD.Tests
         {
             Ui.Run(() =>
             {
-                Program.LogIn("admin");
-                F_PC_1002 form = new F_PC_1002(0);
-                form.Show();
-                ScbGoods goods = Ui.Get<ScbGoods>(form, "scbGoods");
-                goods.Text = "ZB-101";
-                goods.SelectTypedCode();
+                F_PC_1002 form = NewMould();
+                Pick(Ui.Get<ScbGoods>(form, "scbGoods"), "ZB-101");
                 Ui.Get<FtcFilterComboBox>(form, "ftcMouldType").SelectedValue = 1;
                 Ui.Get<FtcFilterComboBox>(form, "ftcSuppliers").SelectedValue = 1;
                 Ui.Get<TxtNumerical>(form, "txtMCount").Text = "501";
@@ -346,6 +334,26 @@ namespace Brisalin.LANLEVO.PRD.Tests
             F_PC_1001 form = F_PC_1001.Instance;
             form.Show();
             return form;
+        }
+
+        /// <summary>
+        /// 以 admin 登录，显示新建模具档案
+        /// </summary>
+        private static F_PC_1002 NewMould()
+        {
+            Program.LogIn("admin");
+            F_PC_1002 form = new F_PC_1002(0);
+            form.Show();
+            return form;
+        }
+
+        /// <summary>
+        /// 在检索框中输入代码并确定（同回车）
+        /// </summary>
+        private static void Pick(SearchBoxBase box, string code)
+        {
+            box.Text = code;
+            box.SelectTypedCode();
         }
 
         /// <summary>
