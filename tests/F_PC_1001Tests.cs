@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Brisalin.LANLEVO.PRD.Basics.BaseControls;
 using Brisalin.LANLEVO.PRD.Basics.BaseResources;
 using Brisalin.LANLEVO.PRD.Client;
+using Brisalin.LANLEVO.PRD.Client.Controls;
 using Brisalin.LANLEVO.PRD.Client.Controls.SearchBox;
 using Brisalin.LANLEVO.PRD.Client.Controls.SearchTextBox;
 using Brisalin.LANLEVO.PRD.Client.PCModule;
@@ -81,10 +82,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
                 F_PC_1001 form = Open();
                 Ui.Dialogs.Enqueue(f =>
                 {
-                    Console.Error.WriteLine("DBG 1002 " + f.Text);
-                    ScbGoods goods = Ui.Get<ScbGoods>(f, "scbGoods");
-                    goods.Text = "MP-201";
-                    goods.SelectTypedCode();
+                    Pick(Ui.Get<ScbGoods>(f, "scbGoods"), "MP-201");
                     defaults = new[] { "txtWeight", "txtCost", "txtStandardGroutingNum", "txtOutputCount" }.Select(n => Ui.Get<TxtNumerical>(f, n).DataValue).ToArray();
                     Ui.Get<FtcFilterComboBox>(f, "ftcMouldType").SelectedValue = 2;
                     Ui.Get<FtcFilterComboBox>(f, "ftcSuppliers").SelectedValue = 2;
@@ -93,9 +91,8 @@ namespace Brisalin.LANLEVO.PRD.Tests
                 });
                 for (int i = 0; i < 3; i++)
                 {
-                    Ui.Dialogs.Enqueue(f => { Console.Error.WriteLine("DBG preview " + f.GetType() + " " + string.Join("|", Ui.Messages)); labels.AddRange(Labels(((PrintPreviewDialog)f).Document)); f.DialogResult = DialogResult.Cancel; });
+                    Ui.Dialogs.Enqueue(f => { labels.AddRange(Labels(((PrintPreviewDialog)f).Document)); f.Close(); });
                 }
-                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 1000 }; t.Tick += (a, b) => Console.Error.WriteLine("DBG forms " + string.Join("|", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + ":" + x.Text + ":" + x.Modal)) + " msgs " + string.Join("|", Ui.Messages)); t.Start();
                 Ui.Click(form, "tsbtnAdd");
                 Assert.Equal(labels, Rows(form).Where(r => r["GoodsCode"].Equals("MP-201")).Select(r => r["MouldBarcode"].ToString()));
             });
@@ -211,12 +208,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
             Ui.Run(() =>
             {
                 F_PC_1001 form = SearchAll();
-                Operate(form, "tsbtnChangeGoodsCode", f =>
-                {
-                    dkGoodsCodeSearchBox goods = Ui.Get<dkGoodsCodeSearchBox>(f, "dkGoodsCode");
-                    goods.Text = "ZB-102";
-                    goods.SelectTypedCode();
-                }, "M0004");
+                Operate(form, "tsbtnChangeGoodsCode", f => Pick(Ui.Get<dkGoodsCodeSearchBox>(f, "dkGoodsCode"), "ZB-102"), "M0004");
                 Assert.Equal(new object[] { "ZB-102", 2 }, new[] { Row(form, "M0004")["GoodsCode"], Row(form, "M0004")["MouldStatus"] });
             });
             Assert.Equal(new[] { "变更型号-【在库、在产、待产】模具保存成功。" }, Ui.Messages);
@@ -230,7 +222,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
             {
                 F_PC_1001 form = SearchAll();
                 Select(form, "M0003");
-                Ui.Dialogs.Enqueue(f => { labels.AddRange(Labels(((PrintPreviewDialog)f).Document)); f.DialogResult = DialogResult.Cancel; });
+                Ui.Dialogs.Enqueue(f => { labels.AddRange(Labels(((PrintPreviewDialog)f).Document)); f.Close(); });
                 Ui.Click(form, "tsbtnPrint");
             });
             Assert.Equal(new[] { "M0003" }, labels);
@@ -261,12 +253,10 @@ namespace Brisalin.LANLEVO.PRD.Tests
         {
             Ui.Run(() =>
             {
-                Program.LogIn("admin");
-                F_PC_1002 form = new F_PC_1002(0);
-                form.Show();
+                F_PC_1002 form = NewMould();
                 Action[] fills =
                 {
-                    () => { ScbGoods goods = Ui.Get<ScbGoods>(form, "scbGoods"); goods.Text = "ZB-102"; goods.SelectTypedCode(); },
+                    () => Pick(Ui.Get<ScbGoods>(form, "scbGoods"), "ZB-102"),
                     () => Ui.Get<FtcFilterComboBox>(form, "ftcMouldType").SelectedValue = 1,
                     () => Ui.Get<FtcFilterComboBox>(form, "ftcSuppliers").SelectedValue = 1,
                     () => Ui.Get<TxtNumerical>(form, "txtWeight").DataValue = 100m,
@@ -289,12 +279,8 @@ namespace Brisalin.LANLEVO.PRD.Tests
         {
             Ui.Run(() =>
             {
-                Program.LogIn("admin");
-                F_PC_1002 form = new F_PC_1002(0);
-                form.Show();
-                ScbGoods goods = Ui.Get<ScbGoods>(form, "scbGoods");
-                goods.Text = "ZB-101";
-                goods.SelectTypedCode();
+                F_PC_1002 form = NewMould();
+                Pick(Ui.Get<ScbGoods>(form, "scbGoods"), "ZB-101");
                 Ui.Get<FtcFilterComboBox>(form, "ftcMouldType").SelectedValue = 1;
                 Ui.Get<FtcFilterComboBox>(form, "ftcSuppliers").SelectedValue = 1;
                 Ui.Get<TxtNumerical>(form, "txtMCount").Text = "501";
@@ -345,10 +331,29 @@ namespace Brisalin.LANLEVO.PRD.Tests
         private static F_PC_1001 Open()
         {
             Program.LogIn("admin");
-            Console.Error.WriteLine("DBG L " + DateTime.Now.ToString("HH:mm:ss.fff"));
             F_PC_1001 form = F_PC_1001.Instance;
             form.Show();
             return form;
+        }
+
+        /// <summary>
+        /// 以 admin 登录，显示新建模具档案
+        /// </summary>
+        private static F_PC_1002 NewMould()
+        {
+            Program.LogIn("admin");
+            F_PC_1002 form = new F_PC_1002(0);
+            form.Show();
+            return form;
+        }
+
+        /// <summary>
+        /// 在检索框中输入代码并确定（同回车）
+        /// </summary>
+        private static void Pick(SearchBoxBase box, string code)
+        {
+            box.Text = code;
+            box.SelectTypedCode();
         }
 
         /// <summary>
@@ -356,13 +361,10 @@ namespace Brisalin.LANLEVO.PRD.Tests
         /// </summary>
         private static F_PC_1001 SearchAll()
         {
-            Console.Error.WriteLine("DBG T0 " + DateTime.Now.ToString("HH:mm:ss.fff"));
             F_PC_1001 form = Open();
-            Console.Error.WriteLine("DBG T1 " + DateTime.Now.ToString("HH:mm:ss.fff") + string.Join("|", Ui.Messages));
             Ui.Get<ChkCheckBox>(form, "chkPDate").Checked = false;
             Ui.Get<CalCheckAllListBox>(form, "calMouldStatus").SetItemChecked(3, true);
             Ui.Click(form, "tsbtnSearch");
-            Console.Error.WriteLine("DBG T2 " + DateTime.Now.ToString("HH:mm:ss.fff") + string.Join("|", Ui.Messages));
             return form;
         }
 

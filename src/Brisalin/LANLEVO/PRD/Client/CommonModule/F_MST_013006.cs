@@ -56,6 +56,7 @@ namespace Brisalin.LANLEVO.PRD.Client.CommonModule
                 document.BeginPrint += (s, e) =>
                 {
                     page = 0;
+                    // 没有安装打印机时不能打印（预览也不能生成页面）
                     e.Cancel = !document.PrinterSettings.IsValid;
                 };
                 document.PrintPage += (s, e) =>
