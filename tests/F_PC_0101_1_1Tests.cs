@@ -19,6 +19,18 @@ namespace Brisalin.LANLEVO.PRD.Tests
         private static readonly Action<Form> Save = d => Ui.Click(d, "btnSave");
 
         /// <summary>
+        /// 上模：产品 C1001 两个成型模具（A01-009、A01-010），绑定两产出的模具 MB0009
+        /// </summary>
+        private static readonly Action<Form> MountMB0009 = d =>
+        {
+            PickGoods(d, "C1001");
+            Ui.Get<C_TXT_Digital>(d, "txtCount").Text = "2";
+            Ui.Click(d, "btnAdd");
+            Bind(d, 0, "MB0009");
+            Save(d);
+        };
+
+        /// <summary>
         /// 打开成型线的模具管理（已检索）
         /// </summary>
         internal static F_PC_0101_1_1 Open(int lineID, string lineCode)
@@ -206,14 +218,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
             Ui.Run(() =>
             {
                 F_PC_0101_1_1 form = Open(1, "A01");
-                Ui.Dialogs.Enqueue(d =>
-                {
-                    PickGoods(d, "C1001");
-                    Ui.Get<C_TXT_Digital>(d, "txtCount").Text = "2";
-                    Ui.Click(d, "btnAdd");
-                    Bind(d, 0, "MB0009");
-                    Save(d);
-                });
+                Ui.Dialogs.Enqueue(MountMB0009);
                 Ui.Click(form, "tsbtnOnLine");
                 Assert.Equal("A01-009:正常:C1001:MB0009,A01-010:正常:C1001:MB0009", string.Join(",", Positions(form).Split(',').Skip(8)));
                 Operate(form, "tsbtnUnload", Save, "A01-001", "A01-003");
@@ -223,6 +228,30 @@ namespace Brisalin.LANLEVO.PRD.Tests
             Assert.Equal(new[] { "模具管理-上模成功", "模具管理-卸模成功" }, Ui.Messages);
             Assert.Equal("1", Mould("MB0001")["MouldStatus"].ToString());
             Assert.Equal("2|A01-009", Mould("MB0009")["MouldStatus"] + "|" + Mould("MB0009")["GroutingMouldCode"]);
+        }
+
+        [Fact]
+        public void TickingAPositionTicksThePositionsOfTheSameMouldAndUnloadsThem()
+        {
+            Ui.Run(() =>
+            {
+                F_PC_0101_1_1 form = Open(1, "A01");
+                Ui.Dialogs.Enqueue(MountMB0009);
+                Ui.Click(form, "tsbtnOnLine");
+                DataGridView grid = Ui.Get<DataGridView>(form, "dgvGroutingLineDetail");
+                Ui.Tick(grid.Rows.Cast<DataGridViewRow>().Single(r => "A01-009".Equals(r.Cells["GroutingMouldCode"].Value)).Cells["Sel"]);
+                Ui.Dialogs.Enqueue(d =>
+                {
+                    Ui.Get<RadioButton>(d, "rabMouldStatus4").Checked = true;
+                    Ui.Get<ComboBox>(d, "ftcScrapReason").SelectedValue = 11;
+                    Save(d);
+                });
+                Ui.Click(form, "tsbtnUnload");
+                Assert.DoesNotContain("A01-009:", Positions(form));
+                Assert.DoesNotContain("A01-010:", Positions(form));
+            });
+            Assert.Equal(new[] { "模具管理-上模成功", "模具管理-卸模成功" }, Ui.Messages);
+            Assert.Equal("4", Mould("MB0009")["MouldStatus"].ToString());
         }
 
         [Fact]

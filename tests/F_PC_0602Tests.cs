@@ -59,6 +59,26 @@ namespace Brisalin.LANLEVO.PRD.Tests
         }
 
         [Fact]
+        public void DeletedLastLinkIsGoneWhenTheWorkNumberIsReopened()
+        {
+            string[] reopened = null;
+            Ui.Run(() =>
+            {
+                ServerData.Table("UserStaff").Rows.Add(5, 2, 8);
+                F_PC_0602 form = new F_PC_0602(null, null);
+                form.Show();
+                PickUser(form, "1001");
+                Ui.DeleteRow(Ui.Get<C_DataGridView>(form, "dgvDataJobs").Rows[1].Cells["StaffCode"]);
+                Ui.Click(form, "btnSave");
+                form = new F_PC_0602(5, "1001");
+                form.Show();
+                reopened = Links(form);
+            });
+            Assert.Equal(new[] { "员工关联保存成功。" }, Ui.Messages);
+            Assert.Equal(new[] { "修坯工|S008|孙三|修坯工" }, reopened);
+        }
+
+        [Fact]
         public void StaffEnteredTwiceIsWarnedAndItsRowRemoved()
         {
             Ui.Run(() =>

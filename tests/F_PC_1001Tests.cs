@@ -245,6 +245,44 @@ namespace Brisalin.LANLEVO.PRD.Tests
             });
             Assert.Empty(Ui.Messages);
         }
+
+        [Fact]
+        public void MouldsTickedOneAfterAnotherAreIssuedTogether()
+        {
+            string[] listed = null;
+            Ui.Run(() =>
+            {
+                F_PC_1001 form = SearchAll();
+                Ui.Tick(Cell(form, "M0001", "Sel"));
+                Ui.Tick(Cell(form, "M0002", "Sel"));
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    listed = ((DataTable)Ui.Get<C_DataGridView>(f, "dgvMould").DataSource).AsEnumerable().Select(r => r["MouldBarcode"].ToString()).ToArray();
+                    Later(f, () => Ui.Click(f, "tsbtnSave"));
+                });
+                Ui.Click(form, "tsbtnOut");
+            });
+            Assert.Equal(new[] { "M0001", "M0002" }, listed);
+            Assert.Equal(new[] { "模具领用-【在库】模具保存成功。" }, Ui.Messages);
+            Assert.Equal(new object[] { 3, 3 }, new[] { 1, 2 }.Select(id => ServerData.Table("Mould").Select("MouldID = " + id)[0]["MouldStatus"]));
+        }
+
+        [Fact]
+        public void ValuesOfOneShowTickedAndATickedMouldCanBeUnticked()
+        {
+            Ui.Run(() =>
+            {
+                F_PC_1001 form = SearchAll();
+                Ui.Click(form, "tsbtnSelectAll");
+                Ui.Tick(Cell(form, "M0002", "Sel"));
+                Assert.Equal(0, Row(form, "M0002")["Sel"]);
+                Assert.Equal(new[] { true, false }, new[] { "M0001", "M0002" }.Select(b => Ticked(Cell(form, b, "Sel"))));
+                // 维修标识列在宽的画面中显示
+                form.Width = 3000;
+                Assert.Equal(new[] { true, false }, new[] { "M0006", "M0001" }.Select(b => Ticked(Cell(form, b, "RepairFlag"))));
+            });
+            Assert.Empty(Ui.Messages);
+        }
         #endregion
 
         #region 规则
@@ -397,8 +435,30 @@ namespace Brisalin.LANLEVO.PRD.Tests
         /// </summary>
         private static void Select(F_PC_1001 form, string barcode)
         {
-            C_DataGridView dgv = Ui.Get<C_DataGridView>(form, "dgvMould");
-            dgv.CurrentCell = dgv.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["MouldBarcode"].Value.Equals(barcode)).Cells["MouldBarcode"];
+            Ui.Get<C_DataGridView>(form, "dgvMould").CurrentCell = Cell(form, barcode, "MouldBarcode");
+        }
+
+        /// <summary>
+        /// 一览中模具条码的行的单元格
+        /// </summary>
+        private static DataGridViewCell Cell(F_PC_1001 form, string barcode, string column)
+        {
+            return Ui.Get<C_DataGridView>(form, "dgvMould").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["MouldBarcode"].Value.Equals(barcode)).Cells[column];
+        }
+
+        /// <summary>
+        /// 画面上的勾选框单元格画有勾（勾选框中央有深色的点）
+        /// </summary>
+        private static bool Ticked(DataGridViewCell cell)
+        {
+            DataGridView dgv = cell.DataGridView;
+            Rectangle bounds = dgv.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+            using (Bitmap image = new Bitmap(dgv.Width, dgv.Height))
+            {
+                dgv.DrawToBitmap(image, new Rectangle(Point.Empty, dgv.Size));
+                Point center = new Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
+                return Enumerable.Range(-4, 9).Any(x => Enumerable.Range(-4, 9).Any(y => image.GetPixel(center.X + x, center.Y + y).GetBrightness() < 0.5f));
+            }
         }
 
         /// <summary>

@@ -66,10 +66,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
                 form.Show();
                 Assert.Equal("编辑盘点单【PD20260001】", form.Text);
                 Assert.Equal(new[] { "2001" }, UserCodes(form));
-                C_DataGridView dgv = Ui.Get<C_DataGridView>(form, "dgvFunctionUsers");
-                dgv.CurrentCell = dgv.Rows[0].Cells["UserCode"];
-                dgv.Rows[0].Selected = true;
-                Ui.Call(dgv, "ProcessDeleteKey", Keys.Delete);
+                Ui.DeleteRow(Ui.Get<C_DataGridView>(form, "dgvFunctionUsers").Rows[0].Cells["UserCode"]);
                 EnterUser(form, "1002");
                 Ui.Get<C_TextBox>(form, "txtRemarks").Text = "改由李四盘点";
                 Ui.Click(form, "btnSave");
@@ -78,6 +75,23 @@ namespace Brisalin.LANLEVO.PRD.Tests
             DataRow sheet = ServerData.Table("MouldChecked").Select("CheckedID = 1").Single();
             Assert.Equal("改由李四盘点", sheet["Remarks"]);
             Assert.Equal(new[] { 6 }, ServerData.Table("MouldCheckedUser").Select("CheckedID = 1").Select(r => (int)r["UserID"]));
+        }
+
+        [Fact]
+        public void DeletingTheLastCounterKeepsTheOthersAndTheGridTakesInput()
+        {
+            Ui.Run(() =>
+            {
+                F_PC_1102 form = new F_PC_1102(1);
+                form.Show();
+                EnterUser(form, "1002");
+                Ui.DeleteRow(Ui.Get<C_DataGridView>(form, "dgvFunctionUsers").Rows[1].Cells["UserCode"]);
+                Assert.Equal(new[] { "2001" }, UserCodes(form));
+                EnterUser(form, "1001");
+                Ui.Click(form, "btnSave");
+            });
+            Assert.Equal(new[] { "编辑盘点单【PD20260001】保存成功。" }, Ui.Messages);
+            Assert.Equal(new[] { 5, 7 }, ServerData.Table("MouldCheckedUser").Select("CheckedID = 1", "UserID").Select(r => (int)r["UserID"]));
         }
 
         [Fact]
@@ -117,11 +131,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
         /// </summary>
         private static void EnterUser(Form form, string code)
         {
-            C_DataGridView dgv = Ui.Get<C_DataGridView>(form, "dgvFunctionUsers");
-            dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells["UserCode"];
-            dgv.BeginEdit(true);
-            dgv.EditingControl.Text = code;
-            dgv.EndEdit();
+            Ui.EnterInNewRow(Ui.Get<C_DataGridView>(form, "dgvFunctionUsers"), "UserCode", code);
         }
 
         /// <summary>

@@ -132,6 +132,36 @@ namespace Brisalin.LANLEVO.PRD.Tests
         }
 
         /// <summary>
+        /// 用户在勾选框单元格上按空格键（使其成为当前单元格后）
+        /// </summary>
+        public static void Tick(DataGridViewCell cell)
+        {
+            cell.DataGridView.CurrentCell = cell;
+            Call(cell.DataGridView, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Space));
+        }
+
+        /// <summary>
+        /// 用户选择单元格所在的行，按 Delete 键
+        /// </summary>
+        public static void DeleteRow(DataGridViewCell cell)
+        {
+            cell.DataGridView.CurrentCell = cell;
+            cell.OwningRow.Selected = true;
+            Call(cell.DataGridView, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Delete));
+        }
+
+        /// <summary>
+        /// 用户在表格的新行的单元格中输入文字
+        /// </summary>
+        public static void EnterInNewRow(DataGridView grid, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
+        /// <summary>
         /// 点击按钮或工具栏按钮
         /// </summary>
         public static void Click(object owner, string name)

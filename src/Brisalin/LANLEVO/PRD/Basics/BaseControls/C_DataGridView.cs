@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Windows.Forms.VisualStyles;
 
 namespace Brisalin.LANLEVO.PRD.Basics.BaseControls
 {
@@ -202,6 +203,24 @@ namespace Brisalin.LANLEVO.PRD.Basics.BaseControls
         }
 
         /// <summary>
+        /// 删除行的处理中当前单元格移到了新行
+        /// </summary>
+        private bool _newRowByRemoval;
+
+        /// <summary>
+        /// 行删除后：删除的处理中移到新行的当前单元格不留在新行（该行未加入数据），再进入新行时加入数据
+        /// </summary>
+        protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+        {
+            base.OnRowsRemoved(e);
+            if (_newRowByRemoval)
+            {
+                _newRowByRemoval = false;
+                CurrentCell = null;
+            }
+        }
+
+        /// <summary>
         /// 在绑定的数据表中加入一个空行，把当前单元格移到该行的同一列
         /// </summary>
         /// <returns>数据源不是数据表时为 false</returns>
@@ -211,6 +230,12 @@ namespace Brisalin.LANLEVO.PRD.Basics.BaseControls
             if (view == null || CurrentCell == null)
             {
                 return false;
+            }
+            // 删除行的处理中当前单元格移到了新行（表格的数据行多于数据）：不是用户加行
+            if (Rows.Count - 1 > view.Count)
+            {
+                _newRowByRemoval = true;
+                return true;
             }
             int columnIndex = CurrentCell.ColumnIndex;
             DataRow dataRow = view.Table.NewRow();
@@ -225,6 +250,65 @@ namespace Brisalin.LANLEVO.PRD.Basics.BaseControls
                 }
             }
             return true;
+        }
+        #endregion
+
+        #region 勾选框（Mono）
+        /// <summary>
+        /// 勾选框单元格的值等于 TrueValue（如绑定整数列的 1）时画为勾选：Mono 只按 bool 值画勾选，.NET 按 TrueValue
+        /// </summary>
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            DataGridViewCheckBoxCell cell = CheckBoxCell(e.ColumnIndex, e.RowIndex);
+            if (e.Handled || cell == null || cell.EditingCellValueChanged || !IsTrueValue(cell, e.Value))
+            {
+                return;
+            }
+            e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+            CheckBoxRenderer.DrawCheckBox(e.Graphics, new Point(e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2), CheckBoxState.CheckedNormal);
+            e.Handled = true;
+        }
+
+        /// <summary>
+        /// 用户点击或按空格键切换勾选框：Mono 把值为 TrueValue 的单元格当作未勾选来切换，且不通知 CurrentCellDirtyStateChanged。
+        /// 因此在 Mono 上按值是否为 TrueValue 开始切换，切换后通知当前单元格已修改，使画面的处理如 .NET 一样执行
+        /// </summary>
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            DataGridViewCheckBoxCell cell = CheckBoxCell(e.ColumnIndex, e.RowIndex);
+            if (cell == null || cell.ReadOnly || cell != CurrentCell)
+            {
+                base.OnCellContentClick(e);
+                return;
+            }
+            if (!(cell.Value is bool) && !cell.EditingCellValueChanged && BeginEdit(false))
+            {
+                cell.EditingCellFormattedValue = IsTrueValue(cell, cell.Value);
+                cell.EditingCellValueChanged = true;
+            }
+            base.OnCellContentClick(e);
+            if (cell.EditingCellValueChanged)
+            {
+                OnCurrentCellDirtyStateChanged(EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Mono 上的两态勾选框单元格
+        /// </summary>
+        private DataGridViewCheckBoxCell CheckBoxCell(int columnIndex, int rowIndex)
+        {
+            DataGridViewCheckBoxCell cell = !IsMono || rowIndex < 0 || columnIndex < 0 ? null : Rows[rowIndex].Cells[columnIndex] as DataGridViewCheckBoxCell;
+            return cell == null || cell.ThreeState ? null : cell;
+        }
+
+        /// <summary>
+        /// 非 bool 的值是否等于 TrueValue
+        /// </summary>
+        private static bool IsTrueValue(DataGridViewCheckBoxCell cell, object value)
+        {
+            return !(value is bool) && value != null && cell.TrueValue != null && Convert.ToString(value) == Convert.ToString(cell.TrueValue);
         }
         #endregion
 
