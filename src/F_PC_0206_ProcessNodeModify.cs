@@ -263,6 +263,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 #endregion
 
                 _procedureEntity.ProcedureCode = txtProcedureCode.Text.Trim();
+                node.Code = _procedureEntity.ProcedureCode;
                 node.Name = txtProcedureName.Text.Trim();
                 _procedureEntity.ProcedureName = txtProcedureName.Text.Trim();
                 _procedureEntity.ModelType = Convert.ToInt32(ddlProcessModelType.ListBox.SelectedValue);
@@ -357,6 +358,8 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 {
                     txtProcedureCode.Text = _procedureEntity.ProcedureCode;
                 }
+                //新增的工序可以修改编码
+                txtProcedureCode.ReadOnly = IsReadOnlyCode && node.NodeState != FlowNodeState.Highlight;
                 txtProcedureName.Text = node.Name;
                 txtRemarks.Text = _procedureEntity.Remarks;
                 ddlProcessModelType.ListBox.SelectedValue = _procedureEntity.ModelType;

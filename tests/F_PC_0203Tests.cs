@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -256,6 +257,55 @@ namespace Brisalin.LANLEVO.PRD.Tests
                 Assert.Equal("A1|装窑|True", node.Code + "|" + node.Name + "|" + node.CanSkip);
             });
             Assert.Equal(new[] { string.Format(Messages.MSG_CMN_W005, "组织机构"), Discard }, Ui.Messages);
+        }
+
+        [Fact]
+        public void CheckNodeCodeSavedInF_PC_0206CannotBeTakenByAnotherNode()
+        {
+            Edit(Constant.FormMode.Add, 0, "", (form, box) =>
+            {
+                Ui.Click(form, "btnCheck");
+                Ui.Click(form, "btnPiece");
+                box.AllNodes.ForEach(n => Entity(n).OrganizationID = 2);
+                Ui.Dialogs.Enqueue(d =>
+                {
+                    Ui.Get<C_TextBox>(d, "txtProcedureCode").Text = "J1";
+                    Ui.EnterInNewRow(Ui.Get<C_DataGridView>(d, "dgvGoods"), "GoodsCode", "P2001");
+                    Ui.EnterInNewRow(Ui.Get<C_DataGridView>(d, "dgvUser"), "UserCode", "JY01");
+                    Ui.Click(d, "btnSave");
+                });
+                Mouse(box, "OnMouseDoubleClick", At(1));
+                Assert.Equal("J1", box.AllNodes[0].Code);
+                Ui.Dialogs.Enqueue(d =>
+                {
+                    Ui.Get<C_TextBox>(d, "txtProcedureCode").Text = "J1";
+                    Ui.Click(d, "btnSave");
+                    d.Close();
+                });
+                Mouse(box, "OnMouseDoubleClick", At(2));
+                Assert.Equal("2", box.AllNodes[1].Code);
+            });
+            Assert.Equal(new[] { "工序编码在本生产线中已经存在！", Discard }, Ui.Messages);
+        }
+
+        [Fact]
+        public void F_PC_0206KeepsTheCodeOfAnExistingCheckNodeReadOnly()
+        {
+            List<bool> readOnly = new List<bool>();
+            EditSC01((form, box) =>
+            {
+                Ui.Click(form, "btnCheck");
+                foreach (Point p in new[] { At(3), At(4) })
+                {
+                    Ui.Dialogs.Enqueue(d =>
+                    {
+                        readOnly.Add(Ui.Get<C_TextBox>(d, "txtProcedureCode").ReadOnly);
+                        d.Close();
+                    });
+                    Mouse(box, "OnMouseDoubleClick", p);
+                }
+            });
+            Assert.Equal(new[] { true, false }, readOnly);
         }
 
         [Fact]
