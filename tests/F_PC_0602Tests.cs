@@ -45,6 +45,34 @@ namespace Brisalin.LANLEVO.PRD.Tests
         }
 
         [Fact]
+        public void LinkCommittedWithEnterIsSavedWithoutTheNewRowItMovedTo()
+        {
+            string[] reopened = null;
+            Ui.Run(() =>
+            {
+                F_PC_0602 form = new F_PC_0602(null, null);
+                form.Show();
+                PickUser(form, "1001");
+                C_DataGridView grid = Ui.Get<C_DataGridView>(form, "dgvDataJobs");
+                grid.Select();
+                int row = grid.NewRowIndex;
+                Enter(grid, row, "UserJobsCode", 2);
+                grid.CurrentCell = grid.Rows[row].Cells["StaffCode"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "S008";
+                // Enter 提交并移到新行，再点击保存（焦点离开表格）
+                Ui.Call(grid, "ProcessDialogKey", Keys.Enter);
+                Ui.Get<Button>(form, "btnSave").Select();
+                Ui.Click(form, "btnSave");
+                form = new F_PC_0602(5, "1001");
+                form.Show();
+                reopened = Links(form);
+            });
+            Assert.Equal(new[] { "员工关联保存成功。" }, Ui.Messages);
+            Assert.Equal(new[] { "修坯工|S008|孙三|修坯工", "注浆工|S006|赵一|注浆工" }, reopened);
+        }
+
+        [Fact]
         public void EditModeLoadsTheLinksOfTheWorkNumber()
         {
             Ui.Run(() =>

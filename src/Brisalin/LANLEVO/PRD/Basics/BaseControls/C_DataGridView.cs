@@ -238,18 +238,89 @@ namespace Brisalin.LANLEVO.PRD.Basics.BaseControls
                 return true;
             }
             int columnIndex = CurrentCell.ColumnIndex;
-            DataRow dataRow = view.Table.NewRow();
-            view.Table.Rows.Add(dataRow);
+            // 从尚无输入的加入行移到新行：仍留在该行（新行之下没有行）
+            if (!IsEmptyAddedRow())
+            {
+                _addedRow = view.Table.NewRow();
+                view.Table.Rows.Add(_addedRow);
+                _addedRowValues = _addedRow.ItemArray;
+            }
             foreach (DataGridViewRow row in Rows)
             {
                 DataRowView item = row.DataBoundItem as DataRowView;
-                if (item != null && item.Row == dataRow)
+                if (item != null && item.Row == _addedRow)
                 {
                     CurrentCell = row.Cells[columnIndex];
                     break;
                 }
             }
             return true;
+        }
+
+        /// <summary>
+        /// 用户进入新行时加入数据表的行
+        /// </summary>
+        private DataRow _addedRow;
+
+        /// <summary>
+        /// 加入的行在加入时的值
+        /// </summary>
+        private object[] _addedRowValues;
+
+        /// <summary>
+        /// 加入的行仍在数据表中且尚无输入（.NET 的新行在用户输入前不是数据行）
+        /// </summary>
+        private bool IsEmptyAddedRow()
+        {
+            if (_addedRow == null || _addedRow.RowState != DataRowState.Added)
+            {
+                return false;
+            }
+            object[] values = _addedRow.ItemArray;
+            for (int i = 0; i < values.Length; i++)
+            {
+                if (!Equals(values[i], _addedRowValues[i]))
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 删除尚无输入的加入行
+        /// </summary>
+        private void RemoveEmptyAddedRow()
+        {
+            if (IsEmptyAddedRow())
+            {
+                _addedRow.Table.Rows.Remove(_addedRow);
+            }
+        }
+
+        /// <summary>
+        /// 当前单元格离开尚无输入的加入行（移到新行时除外）：删除该行
+        /// </summary>
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            base.OnCurrentCellChanged(e);
+            DataRowView item = CurrentCell == null ? null : CurrentCell.OwningRow.DataBoundItem as DataRowView;
+            if (IsMono && (CurrentCell == null || (CurrentCell.RowIndex != NewRowIndex && (item == null || item.Row != _addedRow))))
+            {
+                RemoveEmptyAddedRow();
+            }
+        }
+
+        /// <summary>
+        /// 焦点离开表格（如点击保存按钮）：提交编辑后删除尚无输入的加入行
+        /// </summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            if (IsMono)
+            {
+                RemoveEmptyAddedRow();
+            }
         }
         #endregion
 
