@@ -135,6 +135,10 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 {
                     node.NodeImageType = Convert.ToInt32(rows[0]["ProcedureModel"]);
                 }
+                else
+                {
+                    continue;
+                }
 
 
                 if (node.NodeImageType == 1)
@@ -590,6 +594,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 Bitmap bit = new Bitmap(flowBox.CanvasImage);
                 flowBox.CanvasControl.DrawToBitmap(bit, new Rectangle(0, 0, bit.Width, bit.Height));
                 bit.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Png);
+                bit.Dispose();
             }
             catch (Exception ex)
             {

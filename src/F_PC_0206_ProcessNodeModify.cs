@@ -200,7 +200,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
 
                 #region 检验缺陷
                 DataTable _defectDt = dgvDefect.DataSource as DataTable;
-                for (int i = 0; i < _defectDt.Rows.Count; i++)
+                for (int i = 0; i < dgvDefect.Rows.Count; i++)
                 {
                     if (dgvDefect.Rows[i].IsNewRow)
                     {
@@ -573,7 +573,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                     return;
                 }
                 DataGridViewColumn dc = dgvMissDefect.Columns[e.ColumnIndex];
-                if ("DefectCode".Equals(dc.Name))
+                if ("MissDefectCode".Equals(dc.Name))
                 {
                     _defectCodeValue = "" + dgvMissDefect.Rows[e.RowIndex].Cells[dc.Name].Value;
                 }

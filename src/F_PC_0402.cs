@@ -250,14 +250,14 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                     string temp = this.dgvClassesDetail.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                     if (temp == string.Empty)
                     {
-                        if (((DataTable)this.dgvClassesDetail.DataSource).Rows[e.RowIndex].HasVersion(DataRowVersion.Original))
+                        if (((DataRowView)row.DataBoundItem).Row.HasVersion(DataRowVersion.Original))
                         {
-                            string temp1 =((DataTable)this.dgvClassesDetail.DataSource).Rows[e.RowIndex]["UJobsId", DataRowVersion.Original].ToString();
-                            ((DataTable)this.dgvClassesDetail.DataSource).Rows[e.RowIndex]["UJobsId"] = temp1;
+                            string temp1 =((DataRowView)row.DataBoundItem).Row["UJobsId", DataRowVersion.Original].ToString();
+                            ((DataRowView)row.DataBoundItem).Row["UJobsId"] = temp1;
                         }
                         else
                         {
-                            ((DataTable)this.dgvClassesDetail.DataSource).Rows[e.RowIndex].Delete();
+                            ((DataRowView)row.DataBoundItem).Row.Delete();
                         }
 
                     }

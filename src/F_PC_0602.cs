@@ -112,7 +112,8 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         }
                         else
                         {
-                            (this.dgvDataJobs.DataSource as DataTable).Rows[e.RowIndex].Delete();
+                            (dgvDataJobs.Rows[e.RowIndex].DataBoundItem as DataRowView).Row.Delete();
+                            return;
                         }
                     }
                 }

@@ -115,6 +115,24 @@ namespace Brisalin.LANLEVO.PRD.Tests
         }
 
         [Fact]
+        public void LineOpensWhenTheProcedureOfANodeIsNoLongerActive()
+        {
+            string[] names = null;
+            Ui.Run(() =>
+            {
+                Program.LogIn("admin");
+                Server.ServerData.Table("Procedure").Select("ProcedureID = 2")[0]["ValueFlag"] = 0;
+                F_PC_0203 form = new F_PC_0203(Constant.FormMode.UPDATE, 1, "SC01", "坐便器生产线", "", 1);
+                form.Show();
+                FlowBox box = Ui.Get<FlowBox>(form, "flowBox");
+                names = box.AllNodes.Select(n => n.Name).ToArray();
+                Assert.Equal(3, Entity(box.AllNodes[2]).ProcedureID);
+                form.Close();
+            });
+            Assert.Equal(new[] { "注浆", "修坯", "成检" }, names);
+        }
+
+        [Fact]
         public void MenuOpensANewEmptyLine()
         {
             FlowBox box = null;
@@ -230,6 +248,26 @@ namespace Brisalin.LANLEVO.PRD.Tests
                 Assert.Equal(new[] { "JY01", "CX01" }, Entity(check).ProcedureUserTable.AsEnumerable().Select(r => r["UserCode"].ToString()));
             });
             Assert.Equal(new[] { "生产工号在列表中重复出现。", Discard }, Ui.Messages);
+        }
+
+        [Fact]
+        public void DefectsDeletedInF_PC_0206AreLeftOutWhenSaved()
+        {
+            EditSC01((form, box) =>
+            {
+                FlowNode check = box.AllNodes[2];
+                Ui.Dialogs.Enqueue(d =>
+                {
+                    C_DataGridView defects = Ui.Get<C_DataGridView>(d, "dgvDefect");
+                    Ui.DeleteRow(defects.Rows[0].Cells["DefectCode"]);
+                    Ui.DeleteRow(defects.Rows[0].Cells["DefectCode"]);
+                    Ui.Click(d, "btnSave");
+                    d.Close();
+                });
+                Mouse(box, "OnMouseDoubleClick", At(3));
+                Assert.Empty(Entity(check).ProcedureDefectTable.Rows);
+            });
+            Assert.Equal(new[] { Discard }, Ui.Messages);
         }
 
         [Fact]

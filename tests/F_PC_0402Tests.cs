@@ -92,6 +92,28 @@ namespace Brisalin.LANLEVO.PRD.Tests
         }
 
         [Fact]
+        public void ClearedJobIsRestoredInItsOwnRowAfterARowWasDeleted()
+        {
+            string[] edited = null;
+            Ui.Run(() =>
+            {
+                Ui.Dialogs.Enqueue(form =>
+                {
+                    C_DataGridView grid = Ui.Get<C_DataGridView>(form, "dgvClassesDetail");
+                    Ui.DeleteRow(grid.Rows[0].Cells["StaffCode"]);
+                    grid.Rows[0].Cells["UJobsId"].Value = DBNull.Value;
+                    edited = Details(form);
+                    Ui.Click(form, "btnSave");
+                    form.Close();
+                });
+                new F_PC_0402(Constant.FormMode.Edit) { ClassesSettingID = 1, UserId = 2, UserCode = "CX01", UserName1 = "成型1组" }.ShowDialog();
+            });
+            Assert.Equal(new[] { "修坯工|S002|李四|在职" }, edited);
+            Assert.Equal(new[] { "班次配置保存成功。" }, Ui.Messages);
+            Assert.Equal(new[] { "2|2" }, ServerData.Table("ClassesDetail").Select("ClassesSettingID = 1").Select(r => r["StaffID"] + "|" + r["UJobsId"]));
+        }
+
+        [Fact]
         public void SaveNeedsDetailsAndAJobForEveryStaffMember()
         {
             Ui.Run(() =>

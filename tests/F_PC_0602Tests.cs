@@ -133,6 +133,28 @@ namespace Brisalin.LANLEVO.PRD.Tests
         }
 
         [Fact]
+        public void UnknownJobRemovesItsOwnRowInASortedGrid()
+        {
+            string[] reopened = null;
+            Ui.Run(() =>
+            {
+                ServerData.Table("UserStaff").Rows.Add(5, 2, 8);
+                F_PC_0602 form = new F_PC_0602(5, "1001");
+                form.Show();
+                C_DataGridView grid = Ui.Get<C_DataGridView>(form, "dgvDataJobs");
+                grid.Sort(grid.Columns["StaffCode"], System.ComponentModel.ListSortDirection.Ascending);
+                Assert.Equal("S006", grid.Rows[0].Cells["StaffCode"].Value);
+                grid.Rows[0].Cells["UserJobsCode"].Value = 99;
+                Ui.Click(form, "btnSave");
+                form = new F_PC_0602(5, "1001");
+                form.Show();
+                reopened = Links(form);
+            });
+            Assert.Equal(new[] { "员工关联保存成功。" }, Ui.Messages);
+            Assert.Equal(new[] { "修坯工|S008|孙三|修坯工" }, reopened);
+        }
+
+        [Fact]
         public void SaveNeedsAStaffMemberForEachJob()
         {
             Ui.Run(() =>
