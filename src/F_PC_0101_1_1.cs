@@ -197,6 +197,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         txtLineGMouldStatus.Text = "";
                         _gMouldStatus = null;
                         _lineOPTimeStamp = null;
+                        isAllLine = false;
                     }
                     chkUserChoose.Checked = false;
                 }
@@ -1235,7 +1236,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                     groutingLineDetailEntity.GROUTINGLINEID = Convert.ToInt32(row["GROUTINGLINEID"]);
                     groutingLineDetailEntity.GROUTINGLINENAME = row["GROUTINGLINENAME"].ToString();
                     groutingLineDetailEntity.GROUTINGMOULDCODE = row["GROUTINGMOULDCODE"].ToString();
-                    groutingLineDetailEntity.MOULDCODE = row["GroutingMouldCode"].ToString();
+                    groutingLineDetailEntity.MOULDCODE = row["MouldCode"].ToString();
                     groutingLineDetailEntity.MOULDSTATUS = Convert.ToInt32(row["GMouldStatus"]);
                     groutingLineDetailEntity.OPTIMESTAMP = Convert.ToDateTime(row["OPTIMESTAMP"]);
                     groutingLineDetailEntity.UPDATETIME = Convert.ToDateTime(row["UPDATETIME"]);

@@ -149,6 +149,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         {
                             this.tsbtnSearch_Click(null, null);
                         }
+                        form.Dispose();
                         return;
                     }
                     catch (Exception exception)
@@ -285,6 +286,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 {
                     this.tsbtnSearch_Click(null, null);
                 }
+                form.Dispose();
             }
             catch (Exception exception)
             {
@@ -304,6 +306,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                     {
                         this.tsbtnSearch_Click(null, null);
                     }
+                    form.Dispose();
                     return;
                 }
                 catch (Exception exception)
@@ -338,6 +341,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         {
                             this.tsbtnSearch_Click(null, null);
                         }
+                        form.Dispose();
                     }
                 }
             }
@@ -381,6 +385,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                     {
                         this.tsbtnSearch_Click(null, null);
                     }
+                    form.Dispose();
                     return;
                 }
                 catch (Exception exception)
@@ -415,6 +420,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         {
                             this.tsbtnSearch_Click(null, null);
                         }
+                        form.Dispose();
                     }
                 }
             }
@@ -448,6 +454,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         {
                             this.tsbtnSearch_Click(null, null);
                         }
+                        form.Dispose();
                     }
                 }
             }
@@ -524,6 +531,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         {
                             this.tsbtnSearch_Click(null, null);
                         }
+                        form.Dispose();
                     }
                 }
             }
@@ -590,6 +598,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         {
                             this.tsbtnSearch_Click(null, null);
                         }
+                        form.Dispose();
                     }
                 }
             }

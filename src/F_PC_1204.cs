@@ -50,6 +50,11 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                     chkAutoFlag.Checked = Convert.ToInt32(row["AutoFlag"]) == 1;
                     txtCarryoverDay.DataValue = Convert.ToDecimal(row["CarryoverDay"]);
                 }
+                else
+                {
+                    MessageBox.Show(so.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    btnSave.Enabled = false;
+                }
             }
             catch (Exception ex)
             {

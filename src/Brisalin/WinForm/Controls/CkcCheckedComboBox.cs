@@ -150,6 +150,18 @@ namespace Brisalin.WinForm.Controls
             SelectedIndex = -1;
             Text = string.Join(",", texts);
         }
+
+        /// <summary>
+        /// 释放下拉部分
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _dropDown.Dispose();
+            }
+            base.Dispose(disposing);
+        }
         #endregion
     }
 }

@@ -568,6 +568,7 @@ namespace Brisalin.LANLEVO.Basics.FlowSetting
             else if (e.Button == MouseButtons.Left && pendingLine != null)
             {
                 pendingLine.NodeBegin = HitNode(e.Location);
+                pendingLine.NodeEnd = null;
                 pendingLine.BeginPoint = pendingLine.EndPoint = Clamp(e.Location, 1);
                 lineDragging = true;
             }

@@ -56,8 +56,8 @@ namespace Brisalin.LANLEVO.PRD.Client.CommonModule
                 document.BeginPrint += (s, e) =>
                 {
                     page = 0;
-                    // 没有安装打印机时不能打印（预览也不能生成页面）
-                    e.Cancel = !document.PrinterSettings.IsValid;
+                    // 没有安装打印机或没有条码时不能打印（预览也不能生成页面）
+                    e.Cancel = !document.PrinterSettings.IsValid || labels.Length == 0;
                 };
                 document.PrintPage += (s, e) =>
                 {

@@ -354,6 +354,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PMModule
             }
             catch (Exception ex)
             {
+                _ShowFlag = true;
                 ExceptionManager.HandleEventException(this.ToString(), MethodBase.GetCurrentMethod().Name, this.Text, ex);
             }
         }
