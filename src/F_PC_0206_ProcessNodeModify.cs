@@ -199,7 +199,6 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 #endregion
 
                 #region 检验缺陷
-                DataTable _defectDt = dgvDefect.DataSource as DataTable;
                 for (int i = 0; i < dgvDefect.Rows.Count; i++)
                 {
                     if (dgvDefect.Rows[i].IsNewRow)

@@ -64,9 +64,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
                 Ui.Call(grid, "ProcessDialogKey", Keys.Enter);
                 Ui.Get<Button>(form, "btnSave").Select();
                 Ui.Click(form, "btnSave");
-                form = new F_PC_0602(5, "1001");
-                form.Show();
-                reopened = Links(form);
+                reopened = Reopen();
             });
             Assert.Equal(new[] { "员工关联保存成功。" }, Ui.Messages);
             Assert.Equal(new[] { "修坯工|S008|孙三|修坯工", "注浆工|S006|赵一|注浆工" }, reopened);
@@ -98,9 +96,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
                 PickUser(form, "1001");
                 Ui.DeleteRow(Ui.Get<C_DataGridView>(form, "dgvDataJobs").Rows[1].Cells["StaffCode"]);
                 Ui.Click(form, "btnSave");
-                form = new F_PC_0602(5, "1001");
-                form.Show();
-                reopened = Links(form);
+                reopened = Reopen();
             });
             Assert.Equal(new[] { "员工关联保存成功。" }, Ui.Messages);
             Assert.Equal(new[] { "修坯工|S008|孙三|修坯工" }, reopened);
@@ -146,9 +142,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
                 Assert.Equal("S006", grid.Rows[0].Cells["StaffCode"].Value);
                 grid.Rows[0].Cells["UserJobsCode"].Value = 99;
                 Ui.Click(form, "btnSave");
-                form = new F_PC_0602(5, "1001");
-                form.Show();
-                reopened = Links(form);
+                reopened = Reopen();
             });
             Assert.Equal(new[] { "员工关联保存成功。" }, Ui.Messages);
             Assert.Equal(new[] { "修坯工|S008|孙三|修坯工" }, reopened);
@@ -237,6 +231,16 @@ namespace Brisalin.LANLEVO.PRD.Tests
         {
             return Ui.Get<C_DataGridView>(form, "dgvDataJobs").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                 .Select(r => r.Cells["UserJobsName"].Value + "|" + r.Cells["StaffCode"].Value + "|" + r.Cells["StaffName"].Value + "|" + r.Cells["JobsName"].Value).ToArray();
+        }
+
+        /// <summary>
+        /// 重新打开工号 1001 的员工关联画面，返回其中的关联
+        /// </summary>
+        private static string[] Reopen()
+        {
+            F_PC_0602 form = new F_PC_0602(5, "1001");
+            form.Show();
+            return Links(form);
         }
 
         private static ToolStripItem MenuItem(F_Main main, string text)
