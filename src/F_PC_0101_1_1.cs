@@ -1095,13 +1095,13 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
             }
             try
             {
-                DataGridViewCell obj = dgvGroutingLineDetail.CurrentCell;
-                string curColumnName = dgvGroutingLineDetail.Columns[obj.ColumnIndex].Name;
+                DataGridViewCell currentCell = dgvGroutingLineDetail.CurrentCell;
+                string curColumnName = dgvGroutingLineDetail.Columns[currentCell.ColumnIndex].Name;
 
                 if ("Sel" == curColumnName)
                 {
                     //改变当前行值
-                    int value = Convert.ToInt32(obj.EditedFormattedValue);
+                    int value = Convert.ToInt32(currentCell.EditedFormattedValue);
                     DataRowView drD = dgvGroutingLineDetail.CurrentRow.DataBoundItem as DataRowView;
                     if (drD != null)
                     {
@@ -1109,7 +1109,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         drD.EndEdit();
                     }
                     //改变相同MouldID的行
-                    object mouldID = dgvGroutingLineDetail.Rows[obj.RowIndex].Cells["MouldID"].Value;
+                    object mouldID = dgvGroutingLineDetail.Rows[currentCell.RowIndex].Cells["MouldID"].Value;
                     if (mouldID == null || mouldID == DBNull.Value) return;
                     int id = Convert.ToInt32(mouldID);
 
