@@ -51,27 +51,27 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
         {
             try
             {
-                DataTable dtName = dgvGroutingLineDetail.DataSource as DataTable;
-                dtName.AcceptChanges();
-                if (dtName.Rows.Count == 0)
+                DataTable dtDetail = dgvGroutingLineDetail.DataSource as DataTable;
+                dtDetail.AcceptChanges();
+                if (dtDetail.Rows.Count == 0)
                 {
                     System.Windows.Forms.MessageBox.Show("没有选择任何数据", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                dtName.TableName = "GMouldRecord";
+                dtDetail.TableName = "GMouldRecord";
 
                 if (pnlMouldStatus.Visible)
                 {
-                    if (!dtName.Columns.Contains("MouldStatus"))
+                    if (!dtDetail.Columns.Contains("MouldStatus"))
                     {
-                        dtName.Columns.Add("MouldStatus", typeof(int));
-                        dtName.Columns.Add("ScrapReason", typeof(int));
-                        dtName.Columns.Add("ScrapResponsibility");
+                        dtDetail.Columns.Add("MouldStatus", typeof(int));
+                        dtDetail.Columns.Add("ScrapReason", typeof(int));
+                        dtDetail.Columns.Add("ScrapResponsibility");
                     }
                     
                     int mouldStatus = rabMouldStatus1.Checked ? 1 : (rabMouldStatus3.Checked ? 3 : 4);
 
-                    foreach (DataRow dr in dtName.Rows)
+                    foreach (DataRow dr in dtDetail.Rows)
                     {
                         if (dr["MouldID"] + "" == "") continue;
                         dr["MouldStatus"] = mouldStatus;
@@ -88,56 +88,56 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 {
                     result = (int)this.DoAsync(delegate()
                     {
-                        return PCModuleProxy.Service.StopGroutingLineDetail(dtName);
+                        return PCModuleProxy.Service.StopGroutingLineDetail(dtDetail);
                     });
                 }
                 else if (_GMouldStatus == 1)
                 {
                     result = (int)this.DoAsync(delegate()
                     {
-                        return PCModuleProxy.Service.StartGroutingLineDetail(dtName);
+                        return PCModuleProxy.Service.StartGroutingLineDetail(dtDetail);
                     });
                 }
                 else if (_GMouldStatus == 2)
                 {
                     result = (int)this.DoAsync(delegate()
                     {
-                        return PCModuleProxy.Service.RepairStartGroutingLineDetail(dtName);
+                        return PCModuleProxy.Service.RepairStartGroutingLineDetail(dtDetail);
                     });
                 }
                 else if (_GMouldStatus == 3)
                 {
                     result = (int)this.DoAsync(delegate()
                     {
-                        return PCModuleProxy.Service.RepairEndGroutingLineDetail(dtName);
+                        return PCModuleProxy.Service.RepairEndGroutingLineDetail(dtDetail);
                     });
                 }
                 else if (_GMouldStatus == 4)
                 {
                     result = (int)this.DoAsync(delegate()
                     {
-                        return PCModuleProxy.Service.ChangeGMouldStartGroutingLineDetail(dtName);
+                        return PCModuleProxy.Service.ChangeGMouldStartGroutingLineDetail(dtDetail);
                     });
                 }
                 else if (_GMouldStatus == 5)
                 {
                     result = (int)this.DoAsync(delegate()
                     {
-                        return PCModuleProxy.Service.UpdateLineStartGroutingLineDetail(dtName);
+                        return PCModuleProxy.Service.UpdateLineStartGroutingLineDetail(dtDetail);
                     });
                 }
                 else if (_GMouldStatus == 6)
                 {
                     result = (int)this.DoAsync(delegate()
                     {
-                        return PCModuleProxy.Service.UpdateAllLineStartGroutingLineDetail(dtName, GroutingLineID, LineOPTimeStamp);
+                        return PCModuleProxy.Service.UpdateAllLineStartGroutingLineDetail(dtDetail, GroutingLineID, LineOPTimeStamp);
                     });
                 } 
                 else if (_GMouldStatus == 7)
                 {
                     result = (int)this.DoAsync(delegate()
                     {
-                        return PCModuleProxy.Service.UnloadGroutingLineDetail(dtName);
+                        return PCModuleProxy.Service.UnloadGroutingLineDetail(dtDetail);
                     });
                 } 
 
