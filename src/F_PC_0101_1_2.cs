@@ -13,24 +13,24 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
     public partial class F_PC_0101_1_2 : Basics.BaseControls.FormBase
     {
         DataTable _dtBindSource = null;
-        int _GMouldStatus = 0;
+        int _operationType = 0;
 
-        public F_PC_0101_1_2(DataTable dtBindSource, string titleStr, int GMouldStatus)
+        public F_PC_0101_1_2(DataTable dtBindSource, string titleStr, int operationType)
         {
             InitializeComponent();
 
             this._dtBindSource = dtBindSource;
             this.Text = titleStr;
-            this._GMouldStatus = GMouldStatus;
+            this._operationType = operationType;
             this.btnSave.Text = ButtonText.BTN_SAVE;
             btnCancel.Text = ButtonText.BTN_CLOSE;
 
-            if (GMouldStatus != 6)
+            if (operationType != 6)
             {
                 txtGroutingLineCode.Text = dtBindSource.Rows[0]["GroutingLineCode"].ToString();
             }
 
-            if (GMouldStatus == 0 || (GMouldStatus == 1))
+            if (operationType == 0 || (operationType == 1))
             {
                 btnDelete.Visible = true;
                 dgvGroutingLineDetail.AllowUserToDeleteRows = true;
@@ -84,56 +84,56 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 }              
 
                 int result = 0;
-                if (_GMouldStatus == 0)
+                if (_operationType == 0)
                 {
                     result = (int)this.DoAsync(delegate()
                     {
                         return PCModuleProxy.Service.StopGroutingLineDetail(dtDetail);
                     });
                 }
-                else if (_GMouldStatus == 1)
+                else if (_operationType == 1)
                 {
                     result = (int)this.DoAsync(delegate()
                     {
                         return PCModuleProxy.Service.StartGroutingLineDetail(dtDetail);
                     });
                 }
-                else if (_GMouldStatus == 2)
+                else if (_operationType == 2)
                 {
                     result = (int)this.DoAsync(delegate()
                     {
                         return PCModuleProxy.Service.RepairStartGroutingLineDetail(dtDetail);
                     });
                 }
-                else if (_GMouldStatus == 3)
+                else if (_operationType == 3)
                 {
                     result = (int)this.DoAsync(delegate()
                     {
                         return PCModuleProxy.Service.RepairEndGroutingLineDetail(dtDetail);
                     });
                 }
-                else if (_GMouldStatus == 4)
+                else if (_operationType == 4)
                 {
                     result = (int)this.DoAsync(delegate()
                     {
                         return PCModuleProxy.Service.ChangeGMouldStartGroutingLineDetail(dtDetail);
                     });
                 }
-                else if (_GMouldStatus == 5)
+                else if (_operationType == 5)
                 {
                     result = (int)this.DoAsync(delegate()
                     {
                         return PCModuleProxy.Service.UpdateLineStartGroutingLineDetail(dtDetail);
                     });
                 }
-                else if (_GMouldStatus == 6)
+                else if (_operationType == 6)
                 {
                     result = (int)this.DoAsync(delegate()
                     {
                         return PCModuleProxy.Service.UpdateAllLineStartGroutingLineDetail(dtDetail, GroutingLineID, LineOPTimeStamp);
                     });
                 } 
-                else if (_GMouldStatus == 7)
+                else if (_operationType == 7)
                 {
                     result = (int)this.DoAsync(delegate()
                     {
@@ -177,7 +177,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 dgvGroutingLineDetail.DataSource = this._dtBindSource;
                 dgvGroutingLineDetail.IsSetInputColumnsColor = true;
 
-                if (_GMouldStatus == 4 || _GMouldStatus == 5 || _GMouldStatus == 6 || _GMouldStatus == 7)
+                if (_operationType == 4 || _operationType == 5 || _operationType == 6 || _operationType == 7)
                 {
                     DataRow[] drMouldID = _dtBindSource.Select("MouldID is not null");
                     if (drMouldID != null && drMouldID.Length > 0)
