@@ -187,7 +187,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         ClientRequestEntity cre = new ClientRequestEntity();
                         cre.NameSpace = "FPC1004";
                         cre.Name = "GetFPC1004LoadData";
-                        cre.Properties["MouldOperationType"] = 9;
+                        cre.Properties["MouldOperationType"] = (int)Constant.MouldOperationType.StockOutScrap;
                         ServiceResultEntity sre = PCModuleProxyNew.Service.HandleRequest(cre);
                         ftcScrapReason.ValueMember = "dictionaryid";
                         ftcScrapReason.DisplayMember = "dictionaryvalue";
