@@ -171,9 +171,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
             {
                 dgvGroutingLineDetail.AutoGenerateColumns = false;
 
-                DateTime dtNow = CommonModuleProxy.Service.GetAccountDate();
-
-                txtDateStart.Value = dtNow;
+                txtDateStart.Value = CommonModuleProxy.Service.GetAccountDate();
                 dgvGroutingLineDetail.DataSource = this._dtBindSource;
                 dgvGroutingLineDetail.IsSetInputColumnsColor = true;
 
