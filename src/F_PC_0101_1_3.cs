@@ -113,8 +113,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
         {
             this.dgvGroutingLineDetail.AutoGenerateColumns = false;
 
-            DateTime currentDate = CommonModuleProxy.Service.GetAccountDate();
-            txtDateStart.Value = currentDate;
+            txtDateStart.Value = CommonModuleProxy.Service.GetAccountDate();
 
             dgvGroutingLineDetail.DataSource = _dtBindSource;
             dgvGroutingLineDetail.IsSetInputColumnsColor = true;
