@@ -304,8 +304,8 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
 
                     //如果绑定的是多模出产品的模具，绑定条码在字符串后三位的基础上，累加(多模出数量-1)
                     string txtMouldCode = txtGMouldCode.Text;
-                    int bindMouldID = Convert.ToInt32(txtMouldCode.Substring(txtMouldCode.Length - 3)) + outputCount;
-                    string bindMouldCode = txtGroutingLineCode.Text + "-" + bindMouldID.ToString("000");
+                    int bindMouldNo = Convert.ToInt32(txtMouldCode.Substring(txtMouldCode.Length - 3)) + outputCount;
+                    string bindMouldCode = txtGroutingLineCode.Text + "-" + bindMouldNo.ToString("000");
 
                     DataRow[] rows = dt.Select("goodsid=" + _currentRow["GOODSID"] + " And GroutingMouldCode>='" + txtMouldCode + "' and GroutingMouldCode<'" + bindMouldCode + "'");
                     if (rows.Length != outputCount)
