@@ -37,12 +37,12 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
         {
             try
             {
-                DataTable dtName = dgvGroutingLineDetail.DataSource as DataTable;
+                DataTable dtDetail = dgvGroutingLineDetail.DataSource as DataTable;
 
                 if(_S_PC_001 == "2")
                 {
-                    DataRow[] drName = dtName.Select("MouldID is null");
-                    if(drName != null && drName.Length > 0)
+                    DataRow[] nullRows = dtDetail.Select("MouldID is null");
+                    if(nullRows != null && nullRows.Length > 0)
                     {
                         MessageBox.Show("不是所有成型模具都绑定了条码，请绑定条码模具后再保存。", Text, MessageBoxButtons.OK,
                                         MessageBoxIcon.Warning);
@@ -52,8 +52,8 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 }
                 else
                 {
-                    DataRow[] drName = dtName.Select("GoodsID is null");
-                    if(drName != null && drName.Length > 0)
+                    DataRow[] nullRows = dtDetail.Select("GoodsID is null");
+                    if(nullRows != null && nullRows.Length > 0)
                     {
                         MessageBox.Show("不是所有成型模具都设置了新的产品型号，请设置新的产品型号后再保存。", Text, MessageBoxButtons.OK,
                             MessageBoxIcon.Warning);
@@ -63,8 +63,8 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
 
                     if(_S_PC_001 == "1")
                     {
-                        drName = dtName.Select("MouldID is null");
-                        if(drName != null && drName.Length > 0)
+                        nullRows = dtDetail.Select("MouldID is null");
+                        if(nullRows != null && nullRows.Length > 0)
                         {
                             DialogResult dr = MessageBox.Show("不是所有成型模具都绑定了条码，是否继续保存？", Text, MessageBoxButtons.YesNo,
                                                   MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
@@ -77,11 +77,11 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                     }
                 }
 
-                dtName.TableName = "GMouldRecord";
+                dtDetail.TableName = "GMouldRecord";
 
                 ServiceResultEntity result = (ServiceResultEntity)DoAsync(new BaseAsyncMethod(() =>
                 {
-                    return PCModuleProxy.Service.UpdateLineEndGroutingLineDetail(dtName, scbGoods.SearchedPKMember);
+                    return PCModuleProxy.Service.UpdateLineEndGroutingLineDetail(dtDetail, scbGoods.SearchedPKMember);
                 }));
                 if(result != null)
                 {
