@@ -147,21 +147,21 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
 
         private void dgvGroutingLineDetail_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
-            DataGridView dgvName = sender as DataGridView;
-            if(dgvName == null || dgvName.ReadOnly || e.RowIndex < 0)
+            DataGridView dgv = sender as DataGridView;
+            if(dgv == null || dgv.ReadOnly || e.RowIndex < 0)
                 return;
 
             try
             {
-                if(string.IsNullOrEmpty(dgvName.Rows[e.RowIndex].Cells["MouldID"].Value + string.Empty))
+                if(string.IsNullOrEmpty(dgv.Rows[e.RowIndex].Cells["MouldID"].Value + string.Empty))
                 {
-                    dgvName.Rows[e.RowIndex].Cells["GroutingCount"].ReadOnly = false;
-                    dgvName.Rows[e.RowIndex].Cells["StandardGroutingCount"].ReadOnly = false;
+                    dgv.Rows[e.RowIndex].Cells["GroutingCount"].ReadOnly = false;
+                    dgv.Rows[e.RowIndex].Cells["StandardGroutingCount"].ReadOnly = false;
                 }
                 else
                 {
-                    dgvName.Rows[e.RowIndex].Cells["GroutingCount"].ReadOnly = true;
-                    dgvName.Rows[e.RowIndex].Cells["StandardGroutingCount"].ReadOnly = true;
+                    dgv.Rows[e.RowIndex].Cells["GroutingCount"].ReadOnly = true;
+                    dgv.Rows[e.RowIndex].Cells["StandardGroutingCount"].ReadOnly = true;
                 }
             }
             catch(Exception ex)
