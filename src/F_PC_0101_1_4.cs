@@ -319,10 +319,10 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 }
                 else
                 {
-                    string tempCode = txtGMouldCode.Text;
-                    int maxMouldNo = Convert.ToInt32(tempCode.Substring(tempCode.Length - 3)) + outputCount;
+                    string minMouldCode = txtGMouldCode.Text;
+                    int maxMouldNo = Convert.ToInt32(minMouldCode.Substring(minMouldCode.Length - 3)) + outputCount;
                     string maxMouldCode = txtGroutingLineCode.Text + "-" + maxMouldNo.ToString("000");
-                    DataRow[] rows = dtCurrent.Select("GroutingMouldCode>='" + tempCode + "' and GroutingMouldCode<'" +
+                    DataRow[] rows = dtCurrent.Select("GroutingMouldCode>='" + minMouldCode + "' and GroutingMouldCode<'" +
                                                       maxMouldCode + "'");
 
                     if(rows.Length != outputCount)
