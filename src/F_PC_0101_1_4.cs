@@ -114,11 +114,10 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
         {
             dgvGroutingLineDetail.AutoGenerateColumns = false;
 
-            DateTime dt = (DateTime)DoAsync(new BaseAsyncMethod(() =>
+            txtDateStart.Value = (DateTime)DoAsync(new BaseAsyncMethod(() =>
             {
                 return CommonModuleProxy.Service.GetAccountDate();
             }));
-            txtDateStart.Value = dt;
 
             dgvGroutingLineDetail.DataSource = _dtBindSource;
             dgvGroutingLineDetail.IsSetInputColumnsColor = true;
