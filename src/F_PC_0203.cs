@@ -1290,7 +1290,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 DataTable procedureCodeTable = ProductionDataSet.Tables["procedureTable"];
                 if (_ValueFlagRow > 0)
                 {
-                    bool flag = false;
+                    bool codeExists = false;
                     string newprocedurecode = "";
                     string newprocedurename = "";
                     for (int i = 0; i < flowBox.CheckedNodes.Count; i++)
@@ -1305,14 +1305,14 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
 
                         if (procedurecoderow.Length != 0)
                         {
-                            flag = true;
+                            codeExists = true;
                             newprocedurecode = newProcedureEntity.ProcedureCode;
                             newprocedurename = newProcedureEntity.ProcedureName;
                             break;
                         }
 
                     }
-                    if (flag)
+                    if (codeExists)
                     {
                         MessageBox.Show(newprocedurename + "工序【" + newprocedurecode + "】编码已经存在！", "Error");
                         return false;
