@@ -424,8 +424,8 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         for (int i = 0; i < nodes.Length; i++)
                         {
 
-                            bool AllowDelete = PCModuleProxy.Service.GetAllowDelete(((ProcedureEntity)nodes[i].TagNonSerialized).ProcedureID);
-                            if (AllowDelete)
+                            bool hasProductsInProcess = PCModuleProxy.Service.GetAllowDelete(((ProcedureEntity)nodes[i].TagNonSerialized).ProcedureID);
+                            if (hasProductsInProcess)
                             {
                                 //撤销节点
                                 flowBox.UndeleteNodeByNodeCode(nodes[i].ItemCode);
