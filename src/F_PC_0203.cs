@@ -1050,8 +1050,8 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                             }
                             else
                             {
-                                ProcedureEntity newProcedureEntity1 = node.OutLines[0].NodeEnd.TagNonSerialized as ProcedureEntity;
-                                if (newProcedureEntity1.ModelType != (int)Constant.ProcedureModelType.WINDOWREPAIRTYPE)
+                                ProcedureEntity nextProcedureEntity = node.OutLines[0].NodeEnd.TagNonSerialized as ProcedureEntity;
+                                if (nextProcedureEntity.ModelType != (int)Constant.ProcedureModelType.WINDOWREPAIRTYPE)
                                 {
                                     MessageBox.Show("中间节点【" + node.Name + "】是坯库工序，要求必须指向唯一一个窑车补件工序！", "Error");
                                     return false;
@@ -1389,8 +1389,8 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                             }
                             else
                             {
-                                ProcedureEntity newProcedureEntity1 = node.OutLines[0].NodeEnd.TagNonSerialized as ProcedureEntity;
-                                if (newProcedureEntity1.ModelType != (int)Constant.ProcedureModelType.WINDOWREPAIRTYPE)
+                                ProcedureEntity nextProcedureEntity = node.OutLines[0].NodeEnd.TagNonSerialized as ProcedureEntity;
+                                if (nextProcedureEntity.ModelType != (int)Constant.ProcedureModelType.WINDOWREPAIRTYPE)
                                 {
                                     MessageBox.Show("中间节点【" + node.Name + "】是坯库工序，要求必须指向唯一一个窑车补件工序！", "Error");
                                     return false;
