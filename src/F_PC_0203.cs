@@ -1012,7 +1012,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                             return false;
                         }
 
-                        if (newProcedureEntity.IsSpecialRework == (int)Constant.ProcedureModelType.LOADCARTYPE && newProcedureEntity.ModelType != (int)Constant.ProcedureModelType.SIMPLE && newProcedureEntity.ModelType != (int)Constant.ProcedureModelType.LOADCARTYPE)
+                        if (newProcedureEntity.IsSpecialRework == (int)Constant.SpecialReworkFlag.YES && newProcedureEntity.ModelType != (int)Constant.ProcedureModelType.SIMPLE && newProcedureEntity.ModelType != (int)Constant.ProcedureModelType.LOADCARTYPE)
                         {
                             MessageBox.Show("开始节点【" + node.Name + "】是特定返工工序时，工序类别必须是标准计件或装窑车！", "Error");
                             return false;
@@ -1351,7 +1351,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                             return false;
                         }
 
-                        if (newProcedureEntity.IsSpecialRework == (int)Constant.ProcedureModelType.LOADCARTYPE && newProcedureEntity.ModelType != (int)Constant.ProcedureModelType.SIMPLE && newProcedureEntity.ModelType != (int)Constant.ProcedureModelType.LOADCARTYPE)
+                        if (newProcedureEntity.IsSpecialRework == (int)Constant.SpecialReworkFlag.YES && newProcedureEntity.ModelType != (int)Constant.ProcedureModelType.SIMPLE && newProcedureEntity.ModelType != (int)Constant.ProcedureModelType.LOADCARTYPE)
                         {
                             MessageBox.Show("开始节点【" + node.Name + "】是特定返工工序时，工序类别必须是标准计件或装窑车！", "Error");
                             return false;
