@@ -87,7 +87,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
             rbtnOne.Checked = _procedureEntity.CollectType == (int)Constant.ProcedureCollectType.CollectOne;
             rbtnMore.Checked = _procedureEntity.CollectType == (int)Constant.ProcedureCollectType.CollectMore;
             rBtnNeed.Checked = _procedureEntity.MustFlag == (int)Constant.ProcedureMustFlag.Need;
-            rBtnNoNeed.Checked = _procedureEntity.MustFlag == 0;
+            rBtnNoNeed.Checked = _procedureEntity.MustFlag == (int)Constant.ProcedureMustFlag.NoNeed;
             txtBarCodePrintCopies.DataValue=_procedureEntity.BarCodePrintCopies;
         }
 
