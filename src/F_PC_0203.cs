@@ -164,7 +164,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 {
                     node.NodeImage = new Bitmap(GetType(), "images.newflowcheck.png");
                 }
-                if (Convert.ToInt32(rows[0]["MustFlag"].ToString()) == 1)
+                if (Convert.ToInt32(rows[0]["MustFlag"].ToString()) == (int)Constant.ProcedureMustFlag.Need)
                 {
                     node.CanSkip = false;
                 }
@@ -336,10 +336,10 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 newProcedureEntity.NodeNo = newNode.ItemID;
                 newProcedureEntity.ProcedureCode = newNode.ItemID.ToString();
                 newProcedureEntity.ProcedureName = newNode.Name;
-                newProcedureEntity.CollectType = 1;
-                newProcedureEntity.MustFlag = 1;
+                newProcedureEntity.CollectType = (int)Constant.ProcedureCollectType.CollectOne;
+                newProcedureEntity.MustFlag = (int)Constant.ProcedureMustFlag.Need;
                 newProcedureEntity.ProcedureModel = 1;
-                newProcedureEntity.PieceType = 1;
+                newProcedureEntity.PieceType = (int)Constant.ProcedurePieceType.JobsPriceTable;
                 newProcedureEntity.ProcedureGoodsTable = productionDataSet.Tables["procedureGoodsTable"].Clone();
                 newProcedureEntity.ProcedureUserTable = productionDataSet.Tables["procedureUserTable"].Clone();
                 newProcedureEntity.ProcedureDefectTable = productionDataSet.Tables["procedureDefectTable"].Clone();
@@ -369,10 +369,10 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 newProcedureEntity.NodeNo = newNode.ItemID;
                 newProcedureEntity.ProcedureCode = newNode.ItemID.ToString();
                 newProcedureEntity.ProcedureName = newNode.Name;
-                newProcedureEntity.CollectType = 1;
-                newProcedureEntity.MustFlag = 1;
+                newProcedureEntity.CollectType = (int)Constant.ProcedureCollectType.CollectOne;
+                newProcedureEntity.MustFlag = (int)Constant.ProcedureMustFlag.Need;
                 newProcedureEntity.ProcedureModel = 2;
-                newProcedureEntity.PieceType = 1;
+                newProcedureEntity.PieceType = (int)Constant.ProcedurePieceType.JobsPriceTable;
 
                 
                 newProcedureEntity.ProcedureGoodsTable = productionDataSet.Tables["procedureGoodsTable"].Clone();
@@ -1017,7 +1017,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                             MessageBox.Show("开始节点【" + node.Name + "】是特定返工工序时，工序类别必须是标准计件或装窑车！", "Error");
                             return false;
                         }
-                        if (newProcedureEntity.ModelType == (int)Constant.ProcedureModelType.JIAOPINPROCEDURE && newProcedureEntity.MustFlag == 0)
+                        if (newProcedureEntity.ModelType == (int)Constant.ProcedureModelType.JIAOPINPROCEDURE && newProcedureEntity.MustFlag == (int)Constant.ProcedureMustFlag.NOTMUST)
                         {
                             MessageBox.Show("开始节点【" + node.Name + "】是交坯工序时为必须工序！", "Error");
                             return false;
@@ -1356,7 +1356,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                             MessageBox.Show("开始节点【" + node.Name + "】是特定返工工序时，工序类别必须是标准计件或装窑车！", "Error");
                             return false;
                         }
-                        if (newProcedureEntity.ModelType == (int)Constant.ProcedureModelType.JIAOPINPROCEDURE && newProcedureEntity.MustFlag == 0)
+                        if (newProcedureEntity.ModelType == (int)Constant.ProcedureModelType.JIAOPINPROCEDURE && newProcedureEntity.MustFlag == (int)Constant.ProcedureMustFlag.NOTMUST)
                         {
                             MessageBox.Show("开始节点【" + node.Name + "】是交坯工序时为必须工序！", "Error");
                             return false;
