@@ -759,7 +759,7 @@ namespace Brisalin.LANLEVO.Basics.FlowSetting
         {
             float dx = p.X - c.X, dy = p.Y - c.Y, half = FlowNode.Side / 2f;
             float t = Math.Min(dx == 0 ? float.MaxValue : half / Math.Abs(dx), dy == 0 ? float.MaxValue : half / Math.Abs(dy));
-            return t >= 1 ? (PointF)c : new PointF(c.X + dx * t, c.Y + dy * t);
+            return t >= 1 ? c : new PointF(c.X + dx * t, c.Y + dy * t);
         }
 
         /// <summary>
