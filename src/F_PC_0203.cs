@@ -164,7 +164,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 {
                     node.NodeImage = new Bitmap(GetType(), "images.newflowcheck.png");
                 }
-                if (Convert.ToInt32(rows[0]["MustFlag"].ToString()) == 1)
+                if (Convert.ToInt32(rows[0]["MustFlag"].ToString()) == (int)Constant.ProcedureMustFlag.Need)
                 {
                     node.CanSkip = false;
                 }
@@ -336,10 +336,10 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 newProcedureEntity.NodeNo = newNode.ItemID;
                 newProcedureEntity.ProcedureCode = newNode.ItemID.ToString();
                 newProcedureEntity.ProcedureName = newNode.Name;
-                newProcedureEntity.CollectType = 1;
-                newProcedureEntity.MustFlag = 1;
+                newProcedureEntity.CollectType = (int)Constant.ProcedureCollectType.CollectOne;
+                newProcedureEntity.MustFlag = (int)Constant.ProcedureMustFlag.Need;
                 newProcedureEntity.ProcedureModel = 1;
-                newProcedureEntity.PieceType = 1;
+                newProcedureEntity.PieceType = (int)Constant.ProcedurePieceType.JobsPriceTable;
                 newProcedureEntity.ProcedureGoodsTable = productionDataSet.Tables["procedureGoodsTable"].Clone();
                 newProcedureEntity.ProcedureUserTable = productionDataSet.Tables["procedureUserTable"].Clone();
                 newProcedureEntity.ProcedureDefectTable = productionDataSet.Tables["procedureDefectTable"].Clone();
@@ -369,10 +369,10 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 newProcedureEntity.NodeNo = newNode.ItemID;
                 newProcedureEntity.ProcedureCode = newNode.ItemID.ToString();
                 newProcedureEntity.ProcedureName = newNode.Name;
-                newProcedureEntity.CollectType = 1;
-                newProcedureEntity.MustFlag = 1;
+                newProcedureEntity.CollectType = (int)Constant.ProcedureCollectType.CollectOne;
+                newProcedureEntity.MustFlag = (int)Constant.ProcedureMustFlag.Need;
                 newProcedureEntity.ProcedureModel = 2;
-                newProcedureEntity.PieceType = 1;
+                newProcedureEntity.PieceType = (int)Constant.ProcedurePieceType.JobsPriceTable;
 
                 
                 newProcedureEntity.ProcedureGoodsTable = productionDataSet.Tables["procedureGoodsTable"].Clone();
@@ -424,8 +424,8 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         for (int i = 0; i < nodes.Length; i++)
                         {
 
-                            bool AllowDelete = PCModuleProxy.Service.GetAllowDelete(((ProcedureEntity)nodes[i].TagNonSerialized).ProcedureID);
-                            if (AllowDelete)
+                            bool hasProductsInProcess = PCModuleProxy.Service.GetAllowDelete(((ProcedureEntity)nodes[i].TagNonSerialized).ProcedureID);
+                            if (hasProductsInProcess)
                             {
                                 //撤销节点
                                 flowBox.UndeleteNodeByNodeCode(nodes[i].ItemCode);
@@ -1012,12 +1012,12 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                             return false;
                         }
 
-                        if (newProcedureEntity.IsSpecialRework == (int)Constant.ProcedureModelType.LOADCARTYPE && newProcedureEntity.ModelType != (int)Constant.ProcedureModelType.SIMPLE && newProcedureEntity.ModelType != (int)Constant.ProcedureModelType.LOADCARTYPE)
+                        if (newProcedureEntity.IsSpecialRework == (int)Constant.SpecialReworkFlag.YES && newProcedureEntity.ModelType != (int)Constant.ProcedureModelType.SIMPLE && newProcedureEntity.ModelType != (int)Constant.ProcedureModelType.LOADCARTYPE)
                         {
                             MessageBox.Show("开始节点【" + node.Name + "】是特定返工工序时，工序类别必须是标准计件或装窑车！", "Error");
                             return false;
                         }
-                        if (newProcedureEntity.ModelType == (int)Constant.ProcedureModelType.JIAOPINPROCEDURE && newProcedureEntity.MustFlag == 0)
+                        if (newProcedureEntity.ModelType == (int)Constant.ProcedureModelType.JIAOPINPROCEDURE && newProcedureEntity.MustFlag == (int)Constant.ProcedureMustFlag.NOTMUST)
                         {
                             MessageBox.Show("开始节点【" + node.Name + "】是交坯工序时为必须工序！", "Error");
                             return false;
@@ -1050,8 +1050,8 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                             }
                             else
                             {
-                                ProcedureEntity newProcedureEntity1 = node.OutLines[0].NodeEnd.TagNonSerialized as ProcedureEntity;
-                                if (newProcedureEntity1.ModelType != (int)Constant.ProcedureModelType.WINDOWREPAIRTYPE)
+                                ProcedureEntity nextProcedureEntity = node.OutLines[0].NodeEnd.TagNonSerialized as ProcedureEntity;
+                                if (nextProcedureEntity.ModelType != (int)Constant.ProcedureModelType.WINDOWREPAIRTYPE)
                                 {
                                     MessageBox.Show("中间节点【" + node.Name + "】是坯库工序，要求必须指向唯一一个窑车补件工序！", "Error");
                                     return false;
@@ -1290,7 +1290,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 DataTable procedureCodeTable = ProductionDataSet.Tables["procedureTable"];
                 if (_ValueFlagRow > 0)
                 {
-                    bool flag = false;
+                    bool codeExists = false;
                     string newprocedurecode = "";
                     string newprocedurename = "";
                     for (int i = 0; i < flowBox.CheckedNodes.Count; i++)
@@ -1305,14 +1305,14 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
 
                         if (procedurecoderow.Length != 0)
                         {
-                            flag = true;
+                            codeExists = true;
                             newprocedurecode = newProcedureEntity.ProcedureCode;
                             newprocedurename = newProcedureEntity.ProcedureName;
                             break;
                         }
 
                     }
-                    if (flag)
+                    if (codeExists)
                     {
                         MessageBox.Show(newprocedurename + "工序【" + newprocedurecode + "】编码已经存在！", "Error");
                         return false;
@@ -1351,12 +1351,12 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                             return false;
                         }
 
-                        if (newProcedureEntity.IsSpecialRework == (int)Constant.ProcedureModelType.LOADCARTYPE && newProcedureEntity.ModelType != (int)Constant.ProcedureModelType.SIMPLE && newProcedureEntity.ModelType != (int)Constant.ProcedureModelType.LOADCARTYPE)
+                        if (newProcedureEntity.IsSpecialRework == (int)Constant.SpecialReworkFlag.YES && newProcedureEntity.ModelType != (int)Constant.ProcedureModelType.SIMPLE && newProcedureEntity.ModelType != (int)Constant.ProcedureModelType.LOADCARTYPE)
                         {
                             MessageBox.Show("开始节点【" + node.Name + "】是特定返工工序时，工序类别必须是标准计件或装窑车！", "Error");
                             return false;
                         }
-                        if (newProcedureEntity.ModelType == (int)Constant.ProcedureModelType.JIAOPINPROCEDURE && newProcedureEntity.MustFlag == 0)
+                        if (newProcedureEntity.ModelType == (int)Constant.ProcedureModelType.JIAOPINPROCEDURE && newProcedureEntity.MustFlag == (int)Constant.ProcedureMustFlag.NOTMUST)
                         {
                             MessageBox.Show("开始节点【" + node.Name + "】是交坯工序时为必须工序！", "Error");
                             return false;
@@ -1389,8 +1389,8 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                             }
                             else
                             {
-                                ProcedureEntity newProcedureEntity1 = node.OutLines[0].NodeEnd.TagNonSerialized as ProcedureEntity;
-                                if (newProcedureEntity1.ModelType != (int)Constant.ProcedureModelType.WINDOWREPAIRTYPE)
+                                ProcedureEntity nextProcedureEntity = node.OutLines[0].NodeEnd.TagNonSerialized as ProcedureEntity;
+                                if (nextProcedureEntity.ModelType != (int)Constant.ProcedureModelType.WINDOWREPAIRTYPE)
                                 {
                                     MessageBox.Show("中间节点【" + node.Name + "】是坯库工序，要求必须指向唯一一个窑车补件工序！", "Error");
                                     return false;
