@@ -262,7 +262,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PMModule
                 }
                 cre.Properties["MouldStatus"] = status;
 
-                var result = (ServiceResultEntity)DoAsync(() => { return PCModuleProxyNew.Service.HandleRequest(cre); });
+                var result = DoAsync(() => { return PCModuleProxyNew.Service.HandleRequest(cre); });
                 if (result != null && result.Status == Constant.ServiceResultStatus.OK)
                 {
                     MessageBox.Show(string.Format(Messages.MSG_CMN_I001, this.Text, "保存"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
