@@ -54,7 +54,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PMModule
         DataTable _dtGrid = null;
         int _checkedID = 0;
 
-        private void F_PM_2102_Load(object sender, EventArgs e)
+        private void F_PC_1102_Load(object sender, EventArgs e)
         {
             dtpDateStart.Value = DateTime.Now.Date;
             dtpDateEnd.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 23, 59, 59);
@@ -783,7 +783,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PMModule
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.StatusSizingGrip = false;
             this.Text = "新建盘点单";
-            this.Load += new System.EventHandler(this.F_PM_2102_Load);
+            this.Load += new System.EventHandler(this.F_PC_1102_Load);
             this.Controls.SetChildIndex(this.btnSave, 0);
             this.Controls.SetChildIndex(this.c_Label1, 0);
             this.Controls.SetChildIndex(this.c_Label4, 0);
