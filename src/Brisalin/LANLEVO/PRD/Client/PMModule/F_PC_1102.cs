@@ -100,33 +100,33 @@ namespace Brisalin.LANLEVO.PRD.Client.PMModule
 
         void dkProcedureSearchBox_TextChanged(object sender, EventArgs e)
         {
-            string searchRegex = null;
+            string conditionText = null;
 
             if (chkDateTime.Checked)
             {
-                if (searchRegex != null)
+                if (conditionText != null)
                 {
-                    searchRegex += "\r\n";
+                    conditionText += "\r\n";
                 }
-                searchRegex += "生产日期: " + dtpDateStart.Value.ToString("yyyy-MM-dd HH:mm:ss") + " 至 " + dtpDateEnd.Value.ToString("yyyy-MM-dd HH:mm:ss");
+                conditionText += "生产日期: " + dtpDateStart.Value.ToString("yyyy-MM-dd HH:mm:ss") + " 至 " + dtpDateEnd.Value.ToString("yyyy-MM-dd HH:mm:ss");
             }
 
             if (!String.IsNullOrWhiteSpace(scbGoodsType.Text))
             {
-                if (searchRegex != null)
+                if (conditionText != null)
                 {
-                    searchRegex += "\r\n";
+                    conditionText += "\r\n";
                 }
-                searchRegex += "产品类别: " + scbGoodsType.Text;
+                conditionText += "产品类别: " + scbGoodsType.Text;
             }
 
             if (!String.IsNullOrWhiteSpace(scbGoods.Text))
             {
-                if (searchRegex != null)
+                if (conditionText != null)
                 {
-                    searchRegex += "\r\n";
+                    conditionText += "\r\n";
                 }
-                searchRegex += "产品编码: " + scbGoods.Text;
+                conditionText += "产品编码: " + scbGoods.Text;
             }
 
             string statusText = null;
@@ -165,13 +165,13 @@ namespace Brisalin.LANLEVO.PRD.Client.PMModule
             }
             if (statusText != null)
             {
-                if (searchRegex != null)
+                if (conditionText != null)
                 {
-                    searchRegex += "\r\n";
+                    conditionText += "\r\n";
                 }
-                searchRegex += "模具状态: " + statusText;
+                conditionText += "模具状态: " + statusText;
             }
-            txtRemarks.Text = searchRegex;
+            txtRemarks.Text = conditionText;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
