@@ -247,13 +247,13 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
 
                 if (column.Name == "UJobsId")
                 {
-                    string temp = this.dgvClassesDetail.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
-                    if (temp == string.Empty)
+                    string jobsId = this.dgvClassesDetail.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                    if (jobsId == string.Empty)
                     {
                         if (((DataRowView)row.DataBoundItem).Row.HasVersion(DataRowVersion.Original))
                         {
-                            string temp1 =((DataRowView)row.DataBoundItem).Row["UJobsId", DataRowVersion.Original].ToString();
-                            ((DataRowView)row.DataBoundItem).Row["UJobsId"] = temp1;
+                            string originalJobsId =((DataRowView)row.DataBoundItem).Row["UJobsId", DataRowVersion.Original].ToString();
+                            ((DataRowView)row.DataBoundItem).Row["UJobsId"] = originalJobsId;
                         }
                         else
                         {
