@@ -54,7 +54,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PMModule
         DataTable _dtGrid = null;
         int _checkedID = 0;
 
-        private void F_PM_2102_Load(object sender, EventArgs e)
+        private void F_PC_1102_Load(object sender, EventArgs e)
         {
             dtpDateStart.Value = DateTime.Now.Date;
             dtpDateEnd.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 23, 59, 59);
@@ -100,33 +100,33 @@ namespace Brisalin.LANLEVO.PRD.Client.PMModule
 
         void dkProcedureSearchBox_TextChanged(object sender, EventArgs e)
         {
-            string searchRegex = null;
+            string conditionText = null;
 
             if (chkDateTime.Checked)
             {
-                if (searchRegex != null)
+                if (conditionText != null)
                 {
-                    searchRegex += "\r\n";
+                    conditionText += "\r\n";
                 }
-                searchRegex += "生产日期: " + dtpDateStart.Value.ToString("yyyy-MM-dd HH:mm:ss") + " 至 " + dtpDateEnd.Value.ToString("yyyy-MM-dd HH:mm:ss");
+                conditionText += "生产日期: " + dtpDateStart.Value.ToString("yyyy-MM-dd HH:mm:ss") + " 至 " + dtpDateEnd.Value.ToString("yyyy-MM-dd HH:mm:ss");
             }
 
             if (!String.IsNullOrWhiteSpace(scbGoodsType.Text))
             {
-                if (searchRegex != null)
+                if (conditionText != null)
                 {
-                    searchRegex += "\r\n";
+                    conditionText += "\r\n";
                 }
-                searchRegex += "产品类别: " + scbGoodsType.Text;
+                conditionText += "产品类别: " + scbGoodsType.Text;
             }
 
             if (!String.IsNullOrWhiteSpace(scbGoods.Text))
             {
-                if (searchRegex != null)
+                if (conditionText != null)
                 {
-                    searchRegex += "\r\n";
+                    conditionText += "\r\n";
                 }
-                searchRegex += "产品编码: " + scbGoods.Text;
+                conditionText += "产品编码: " + scbGoods.Text;
             }
 
             string statusText = null;
@@ -165,13 +165,13 @@ namespace Brisalin.LANLEVO.PRD.Client.PMModule
             }
             if (statusText != null)
             {
-                if (searchRegex != null)
+                if (conditionText != null)
                 {
-                    searchRegex += "\r\n";
+                    conditionText += "\r\n";
                 }
-                searchRegex += "模具状态: " + statusText;
+                conditionText += "模具状态: " + statusText;
             }
-            txtRemarks.Text = searchRegex;
+            txtRemarks.Text = conditionText;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -262,7 +262,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PMModule
                 }
                 cre.Properties["MouldStatus"] = status;
 
-                var result = (ServiceResultEntity)DoAsync(() => { return PCModuleProxyNew.Service.HandleRequest(cre); });
+                var result = DoAsync(() => { return PCModuleProxyNew.Service.HandleRequest(cre); });
                 if (result != null && result.Status == Constant.ServiceResultStatus.OK)
                 {
                     MessageBox.Show(string.Format(Messages.MSG_CMN_I001, this.Text, "保存"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -783,7 +783,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PMModule
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.StatusSizingGrip = false;
             this.Text = "新建盘点单";
-            this.Load += new System.EventHandler(this.F_PM_2102_Load);
+            this.Load += new System.EventHandler(this.F_PC_1102_Load);
             this.Controls.SetChildIndex(this.btnSave, 0);
             this.Controls.SetChildIndex(this.c_Label1, 0);
             this.Controls.SetChildIndex(this.c_Label4, 0);
