@@ -149,7 +149,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.StatusSizingGrip = false;
             this.Text = "替换模具条码";
-            this.Load += new System.EventHandler(this.F_PC_1002_Load);
+            this.Load += new System.EventHandler(this.F_PC_1003_Load);
             this.Controls.SetChildIndex(this.txtBarcode, 0);
             this.Controls.SetChildIndex(this.lblLabel1, 0);
             this.Controls.SetChildIndex(this.lblLabel8, 0);

@@ -36,7 +36,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
         // </summary>
         // <param name="sender">event sender</param>
         // <param name="e">event args</param>
-        private void F_PC_1002_Load(object sender, EventArgs e)
+        private void F_PC_1003_Load(object sender, EventArgs e)
         {
             try
             {
