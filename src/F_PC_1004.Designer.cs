@@ -576,7 +576,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
             this.Name = "F_PC_1004";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "模具操作";
-            this.Load += new System.EventHandler(this.F_PC_1001_Load);
+            this.Load += new System.EventHandler(this.F_PC_1004_Load);
             this.Controls.SetChildIndex(this.dkGoodsCode, 0);
             this.Controls.SetChildIndex(this.tsrToolStrip1, 0);
             this.Controls.SetChildIndex(this.dgvMould, 0);

@@ -29,7 +29,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
             _mouldOperationType = mouldOperationType;
         }
 
-        private void F_PC_1001_Load(object sender, EventArgs e)
+        private void F_PC_1004_Load(object sender, EventArgs e)
         {
             try
             {
