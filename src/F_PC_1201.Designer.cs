@@ -475,8 +475,8 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
             this.Controls.Add(this.tsrToolStrip1);
             this.Name = "F_PC_1201";
             this.Text = "模具库存结转";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.F_PC_1001_FormClosed);
-            this.Load += new System.EventHandler(this.F_PC_1001_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.F_PC_1201_FormClosed);
+            this.Load += new System.EventHandler(this.F_PC_1201_Load);
             this.tsrToolStrip1.ResumeLayout(false);
             this.tsrToolStrip1.PerformLayout();
             this.grpCollapsible1.ResumeLayout(false);

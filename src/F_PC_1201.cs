@@ -49,12 +49,12 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
 
         # region 事件
 
-        private void F_PC_1001_FormClosed(object sender, FormClosedEventArgs e)
+        private void F_PC_1201_FormClosed(object sender, FormClosedEventArgs e)
         {
             _instance = null;
         }
 
-        private void F_PC_1001_Load(object sender, EventArgs e)
+        private void F_PC_1201_Load(object sender, EventArgs e)
         {
             try
             {
