@@ -33,7 +33,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
         {
             try
             {
-                bool goodsCode = false;
+                bool loadScrapReasons = false;
 
                 ClientRequestEntity mouldRequest = new ClientRequestEntity();
                 mouldRequest.NameSpace = "FPC1001";
@@ -54,7 +54,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         this.lblScrapResponsibility.Visible = true;
                         this.ftcScrapReason.Visible = true;
                         this.txtScrapResponsibility.Visible = true;
-                        goodsCode = true;
+                        loadScrapReasons = true;
                         break;
                     case Constant.MouldOperationType.CancelScrap:
                         this.Text = "报损撤销-【报废】模具";
@@ -74,7 +74,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 ServiceResultEntity result = PCModuleProxyNew.Service.HandleRequest(mouldRequest);
                 this.dgvMould.DataSource = result.Data.Tables[0];
 
-                if (goodsCode)
+                if (loadScrapReasons)
                 {
                     ClientRequestEntity request = new ClientRequestEntity();
                     request.NameSpace = "FPC1004";
