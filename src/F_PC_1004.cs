@@ -62,11 +62,11 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         break;
                     case Constant.MouldOperationType.Recept:
                         this.Text = "模具领用-【在库】模具";
-                        mouldRequest.Properties["MouldStatus"] = 1;
+                        mouldRequest.Properties["MouldStatus"] = (int)Constant.Mould_Status.Storage;
                         break;
                     case Constant.MouldOperationType.StockIn:
                         this.Text = "模具回收-【待产】模具";
-                        mouldRequest.Properties["MouldStatus"] = 3;
+                        mouldRequest.Properties["MouldStatus"] = (int)Constant.Mould_Status.Maintain;
                         break;
                     default:
                         return;
