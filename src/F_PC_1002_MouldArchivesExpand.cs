@@ -157,10 +157,9 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         if (this.chkAutoPrint.Checked && serviceResult.Result != null)
                         {
                             string barcodes = serviceResult.Result as string;
-                            string[] strs2 = barcodes.Split(',');
-                            foreach (string str2 in strs2)
+                            foreach (string barcode in barcodes.Split(','))
                             {
-                                F_MST_013006.PrintBarcode(str2, 1, this);
+                                F_MST_013006.PrintBarcode(barcode, 1, this);
                             }
                         }
                         MessageBox.Show(string.Format(Messages.MSG_CMN_I001, this.Text,"保存"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); 
