@@ -29,11 +29,11 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
             _mouldOperationType = mouldOperationType;
         }
 
-        private void F_PC_1001_Load(object sender, EventArgs e)
+        private void F_PC_1004_Load(object sender, EventArgs e)
         {
             try
             {
-                bool goodsCode = false;
+                bool loadScrapReasons = false;
 
                 ClientRequestEntity mouldRequest = new ClientRequestEntity();
                 mouldRequest.NameSpace = "FPC1001";
@@ -54,7 +54,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         this.lblScrapResponsibility.Visible = true;
                         this.ftcScrapReason.Visible = true;
                         this.txtScrapResponsibility.Visible = true;
-                        goodsCode = true;
+                        loadScrapReasons = true;
                         break;
                     case Constant.MouldOperationType.CancelScrap:
                         this.Text = "报损撤销-【报废】模具";
@@ -62,11 +62,11 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                         break;
                     case Constant.MouldOperationType.Recept:
                         this.Text = "模具领用-【在库】模具";
-                        mouldRequest.Properties["MouldStatus"] = 1;
+                        mouldRequest.Properties["MouldStatus"] = (int)Constant.Mould_Status.Storage;
                         break;
                     case Constant.MouldOperationType.StockIn:
                         this.Text = "模具回收-【待产】模具";
-                        mouldRequest.Properties["MouldStatus"] = 3;
+                        mouldRequest.Properties["MouldStatus"] = (int)Constant.Mould_Status.Maintain;
                         break;
                     default:
                         return;
@@ -74,7 +74,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
                 ServiceResultEntity result = PCModuleProxyNew.Service.HandleRequest(mouldRequest);
                 this.dgvMould.DataSource = result.Data.Tables[0];
 
-                if (goodsCode)
+                if (loadScrapReasons)
                 {
                     ClientRequestEntity request = new ClientRequestEntity();
                     request.NameSpace = "FPC1004";
