@@ -92,6 +92,8 @@ namespace Brisalin.LANLEVO.PRD.WCF.Proxys
         /// </summary>
         [OperationContract]
         DataSet GetGMouldRecordInfoByMainId(GMouldRecordEntity entity);
+
+        /// <summary>
         /// 生产线配置：生产线、工序及其产品、工号、缺陷、漏检缺陷、窑具
         /// </summary>
         [OperationContract]

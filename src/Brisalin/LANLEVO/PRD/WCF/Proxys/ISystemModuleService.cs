@@ -14,6 +14,8 @@ namespace Brisalin.LANLEVO.PRD.WCF.Proxys
         /// </summary>
         [OperationContract]
         DataSet GetSystemSettingDataByCode(string settingCode);
+
+        /// <summary>
         /// 工号的工种（F_PC_0402）
         /// </summary>
         [OperationContract]
