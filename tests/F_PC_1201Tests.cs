@@ -57,8 +57,7 @@ namespace Brisalin.LANLEVO.PRD.Tests
             main.Show();
             ToolStripMenuItem menu = (ToolStripMenuItem)main.MainMenuStrip.Items[0];
             menu.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "模具库存结转").PerformClick();
-            F_PC_1201 form = main.MdiChildren.OfType<F_PC_1201>().Single();
-            return form;
+            return main.MdiChildren.OfType<F_PC_1201>().Single();
         }
 
         /// <summary>
