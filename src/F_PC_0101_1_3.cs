@@ -109,7 +109,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void F_PC_0101_1_2_Load(object sender, EventArgs e)
+        private void F_PC_0101_1_3_Load(object sender, EventArgs e)
         {
             this.dgvGroutingLineDetail.AutoGenerateColumns = false;
 

@@ -545,7 +545,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "结束变产";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.F_PC_0101_1_2_Load);
+            this.Load += new System.EventHandler(this.F_PC_0101_1_4_Load);
             this.Controls.SetChildIndex(this.lblTimes, 0);
             this.Controls.SetChildIndex(this.txtDateStart, 0);
             this.Controls.SetChildIndex(this.dgvGroutingLineDetail, 0);

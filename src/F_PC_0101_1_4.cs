@@ -110,7 +110,7 @@ namespace Brisalin.LANLEVO.PRD.Client.PCModule
             }
         }
 
-        private void F_PC_0101_1_2_Load(object sender, EventArgs e)
+        private void F_PC_0101_1_4_Load(object sender, EventArgs e)
         {
             dgvGroutingLineDetail.AutoGenerateColumns = false;
 
