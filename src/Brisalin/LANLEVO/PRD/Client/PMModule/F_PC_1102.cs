@@ -60,8 +60,8 @@ namespace Brisalin.LANLEVO.PRD.Client.PMModule
             dtpDateEnd.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 23, 59, 59);
             dtpDateStart.ValueChanged += new EventHandler(dtpDateStart_ValueChanged);
             dtpDateEnd.ValueChanged += new EventHandler(dtpDateStart_ValueChanged);
-            scbGoods.SearchedItemChanged += dkProcedureSearchBox_TextChanged;
-            scbGoodsType.SearchedItemChanged += dkProcedureSearchBox_TextChanged;
+            scbGoods.SearchedItemChanged += SearchConditions_Changed;
+            scbGoodsType.SearchedItemChanged += SearchConditions_Changed;
 
             dgvFunctionUsers.AutoGenerateColumns = false;
 
@@ -88,17 +88,17 @@ namespace Brisalin.LANLEVO.PRD.Client.PMModule
                 _dtGrid.Columns.Add("UserCode", typeof(string));
                 _dtGrid.Columns.Add("UserName", typeof(string));
 
-                dkProcedureSearchBox_TextChanged(null, null);
+                SearchConditions_Changed(null, null);
             }
             dgvFunctionUsers.DataSource = _dtGrid;
         }
 
         void dtpDateStart_ValueChanged(object sender, EventArgs e)
         {
-            dkProcedureSearchBox_TextChanged(sender, e);
+            SearchConditions_Changed(sender, e);
         }
 
-        void dkProcedureSearchBox_TextChanged(object sender, EventArgs e)
+        void SearchConditions_Changed(object sender, EventArgs e)
         {
             string conditionText = null;
 
@@ -281,14 +281,14 @@ namespace Brisalin.LANLEVO.PRD.Client.PMModule
 
         private void chkStatus1_CheckedChanged(object sender, EventArgs e)
         {
-            dkProcedureSearchBox_TextChanged(null, null);
+            SearchConditions_Changed(null, null);
         }
 
         private void chkDateTime_CheckedChanged(object sender, EventArgs e)
         {
             dtpDateStart.Enabled = chkDateTime.Checked;
             dtpDateEnd.Enabled = chkDateTime.Checked;
-            dkProcedureSearchBox_TextChanged(sender, e);
+            SearchConditions_Changed(sender, e);
         }
 
         private void dgvFunctionUsers_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
